@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Concurrent;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Threading;
+using System.Windows.Forms;
+
+
+
+
+using CFP.MSA;
+using CFP.MSA.Ennumerations;
+using System.Timers;
+
+namespace CFP
+{
+    /// <summary>
+    /// Interaktionslogik für MainWindow.xaml
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+
+
+        #region Host IO
+        private void button50d_Click(object sender, RoutedEventArgs e)
+        {
+            UInt16[] rx_ctrl_a0 = new UInt16[4];
+            UInt16[] rx_ctrl_g8 = new UInt16[4];
+            UInt16[] rx_ctrl_g12 = new UInt16[4];
+
+            PauseMonitor();
+            for (int lane = 0; lane < 4; lane++)
+            {
+                rx_ctrl_a0[lane] = (UInt16)msaManager.ReadMDIO((ushort)(0xB1E0 + (lane + 4)));
+                rx_ctrl_g8[lane] = (UInt16)msaManager.ReadMDIO((ushort)(0xB1F0 + (lane + 4)));
+                rx_ctrl_g12[lane] = (UInt16)msaManager.ReadMDIO((ushort)(0xB200 + (lane + 4)));
+            }
+
+            ResumeMonitor();
+
+
+            checkBox186d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT0);
+            checkBox272d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT1);
+            checkBox271d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT2);
+            checkBox185d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT3);
+            checkBox154d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT4);
+            checkBox240d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT5);
+            checkBox239d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT6);
+            checkBox153d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT7);
+            checkBox134d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT8);
+            checkBox220d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT9);
+            checkBox219d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT10);
+            checkbox133d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT11);
+            checkBox126d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT12);
+            checkBox212d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT13);
+            checkBox211d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT14);
+            checkBox125d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[0], BITS.BIT15);
+
+            checkBox188d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT0);
+            checkBox274d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT1);
+            checkBox273d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT2);
+            checkBox187d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT3);
+            checkBox156d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT4);
+            checkBox242d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT5);
+            checkBox241d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT6);
+            checkBox155d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT7);
+            checkBox136d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT8);
+            checkBox222d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT9);
+            checkBox221d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT10);
+            checkBox135d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT11);
+            checkBox128d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT12);
+            checkBox214d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT13);
+            checkBox213d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT14);
+            checkBox127d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[1], BITS.BIT15);
+
+            checkBox190d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT0);
+            checkBox276d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT1);
+            checkBox275d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT2);
+            checkBox189d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT3);
+            checkBox158d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT4);
+            checkBox244d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT5);
+            checkBox243d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT6);
+            checkBox157d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT7);
+            checkBox138d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT8);
+            checkBox224d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT9);
+            checkBox223d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT10);
+            checkBox137d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT11);
+            checkBox130d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT12);
+            checkBox216d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT13);
+            checkBox215d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT14);
+            checkBox129d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[2], BITS.BIT15);
+
+            checkBox192d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT0);
+            checkBox278d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT1);
+            checkBox277d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT2);
+            checkBox191d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT3);
+            checkBox160d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT4);
+            checkBox246d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT5);
+            checkBox245d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT6);
+            checkBox159d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT7);
+            checkBox140d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT8);
+            checkBox226d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT9);
+            checkBox225d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT10);
+            checkBox139d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT11);
+            checkBox132d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT12);
+            checkBox218d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT13);
+            checkBox217d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT14);
+            checkBox131d.IsChecked = msaManager.IsBitSet16(rx_ctrl_a0[3], BITS.BIT15);
+
+
+
+            checkBox91d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT0);
+            checkBox164d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT1);
+            checkBox163d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT2);
+            checkBox90d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT3);
+            checkBox63d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT4);
+            checkBox115d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT5);
+            checkBox114d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT6);
+            checkBox62d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT7);
+            checkBox75d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT8);
+            checkBox148d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT9);
+            checkBox147d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT10);
+            checkBox74d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT11);
+            checkBox51d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT12);
+            checkBox103d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT13);
+            checkBox102d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT14);
+            checkBox50d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[0], BITS.BIT15);
+
+
+            checkBox93.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT0);
+            checkBox166.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT1);
+            checkBox165.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT2);
+            checkBox92.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT3);
+            checkBox65.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT4);
+            checkBox142.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT5);
+            checkBox141.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT6);
+            checkBox64.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT7);
+            checkBox81.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT8);
+            checkBox150.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT9);
+            checkBox149.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT10);
+            checkBox80.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT11);
+            checkBox53.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT12);
+            checkBox105.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT13);
+            checkBox104.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT14);
+            checkBox52.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[1], BITS.BIT15);
+
+
+            checkBox95.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT0);
+            checkBox168.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT1);
+            checkBox167.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT2);
+            checkBox94.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT3);
+            checkBox71.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT4);
+            checkBox144.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT5);
+            checkBox143.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT6);
+            checkBox70.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT7);
+            checkBox83.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT8);
+            checkBox152.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT9);
+            checkBox151.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT10);
+            checkBox82.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT11);
+            checkBox55.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT12);
+            checkBox111.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT13);
+            checkBox110.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT14);
+            checkBox54.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[2], BITS.BIT15);
+
+
+            checkBox101.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT0);
+            checkBox170.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT1);
+            checkBox169.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT2);
+            checkBox100.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT3);
+            checkBox73.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT4);
+            checkBox146.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT5);
+            checkBox145.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT6);
+            checkBox72.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT7);
+            checkBox85.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT8);
+            checkBox162.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT9);
+            checkBox161.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT10);
+            checkBox84.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT11);
+            checkBox61.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT12);
+            checkBox113.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT13);
+            checkBox112.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT14);
+            checkBox60.IsChecked = msaManager.IsBitSet16(rx_ctrl_g8[3], BITS.BIT15);
+
+
+            checkBox46d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[0], BITS.BIT15);
+            checkBox47d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[1], BITS.BIT15);
+            checkBox48d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[2], BITS.BIT15);
+            checkBox49d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[3], BITS.BIT15);
+
+
+            checkBox56d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[0], BITS.BIT14);
+            checkBox57d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[1], BITS.BIT14);
+            checkBox58d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[2], BITS.BIT14);
+            checkBox59d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[3], BITS.BIT14);
+
+
+            checkBox66d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[0], BITS.BIT13);
+            checkBox67d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[1], BITS.BIT13);
+            checkBox68d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[2], BITS.BIT13);
+            checkBox69d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[3], BITS.BIT13);
+
+
+            checkBox76d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[0], BITS.BIT7);
+            checkBox77d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[1], BITS.BIT7);
+            checkBox78d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[2], BITS.BIT7);
+            checkBox79d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[3], BITS.BIT7);
+
+
+            checkBox86d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[0], BITS.BIT6);
+            checkBox87d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[1], BITS.BIT6);
+            checkBox88d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[2], BITS.BIT6);
+            checkBox89d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[3], BITS.BIT6);
+
+
+            checkBox96d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[0], BITS.BIT4);
+            checkBox97d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[1], BITS.BIT4);
+            checkBox98d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[2], BITS.BIT4);
+            checkBox99d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[3], BITS.BIT4);
+
+
+
+            checkBox106d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[0], BITS.BIT3);
+            checkBox107d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[1], BITS.BIT3);
+            checkBox108d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[2], BITS.BIT3);
+            checkBox109d.IsChecked = msaManager.IsBitSet16(rx_ctrl_g12[3], BITS.BIT3);
+
+        }
+        #endregion
+
+
+    }
+}
