@@ -147,6 +147,7 @@ namespace CFP2APISharp
                 if (result){
                     PingInfo.FWDeviceID=inBuff[0];
                     PingInfo.FWRev=inBuff[1];  
+                    PingInfo.DateAndTime="";
                     for (int index=2;index<=19;index++){
                         PingInfo.DateAndTime+=((Char)inBuff[index]).ToString(); 
                     }
