@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 
 using Microsoft.Win32;
-using cfp2apisharp;
+using CFP2APISharp;
 using System.Reflection;
 using System.Numerics;
 using System.IO;
@@ -53,12 +53,10 @@ namespace CFP
         /* Current Bias */
         float Current;
 
-        /* Thread Status */
-        bool status;
+        /* LED Status (ChangeStatus) */
+        internal enum status { nok, ok, disabled }
 
 
-        /* For Register Map */
-        private DataGridViewUserControl dgv_MemoryContent_LB;
 
         #endregion
 

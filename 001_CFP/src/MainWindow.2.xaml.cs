@@ -23,7 +23,6 @@ namespace CFP
         public bool softwareRunning = true;
         public List<bool> running = new List<bool>();
 
-        private bool status = true;
         DataGridViewUserControl dgv_MemoryContent = new DataGridViewUserControl();
         DataGridViewUserControl dgv_MemoryContent_ACO = new DataGridViewUserControl();
         DataGridViewUserControl dgv_MemoryContent_LB = new DataGridViewUserControl();
@@ -31,7 +30,6 @@ namespace CFP
         private string SN = "";
 
 
-        public delegate void SetActionDelegate(string content, string x, string y, string z);
 
 
 
@@ -53,7 +51,7 @@ namespace CFP
             fs = new FileStream("CFP2Log.log", FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite);
             sw = new StreamWriter(fs, Encoding.ASCII);
 
-            msaManager = new MSAManager(DEVICETYPE.DEVICE_LEGACY, 0, ref sw);
+            msaManager = new MSAManager(DEVICETYPE.ML_CFP2, 0, ref sw);
             msaManager.cn.lb_MainWindow = this.lb_DisplayStatus;
             LBConnection = new LB_ConnectionManager(0);
 

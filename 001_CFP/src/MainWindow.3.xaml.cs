@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Shapes;
 using System.Threading;
 using System.Windows.Threading;
-using cfp2apisharp;
+using CFP2APISharp;
 using System.Windows.Forms;
 using System.Timers;
 

@@ -14,6 +14,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Threading;
 using CFP.MSA;
+using Ennumerations = CFP.MSA.Ennumerations;
 
 
 namespace CFP

@@ -23,19 +23,6 @@ namespace CFP
     /// </summary>
     public partial class MainWindow : Window
     {
-        private bool[] enableMonitor ;
-        public bool threadIsSleep = false;
-        
-
-        private MSAManager msaManager;
-
-        public static StreamWriter sw = new StreamWriter("log.txt");
-        private bool initialized = false;
-        private Byte GLB_ALRM;				//Idetifies the Global_Alarm bits.										   
-
-        private int tempchi = 0;
-        private CFP2APISharp.FWInfo fwinfo;
-        private int usbConTimesLost;
 
         public void DoEvents()
         { // This is to allow program to update 
@@ -299,9 +286,6 @@ namespace CFP
 
 
         }
-        public bool softwareRunning = true;
-        public List<bool> running = new List<bool>();
-        private string SN;
 
 
 

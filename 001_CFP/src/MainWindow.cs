@@ -6,7 +6,6 @@ using System.Windows.Shapes;
 using System.Threading;
 using System.Windows.Threading;
 using System.IO.Ports;
-using CFP_test_host;
 
 
 using System.IO;

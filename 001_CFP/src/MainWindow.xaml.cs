@@ -20,12 +20,6 @@ namespace CFP
         bool[] enableMonitor = new bool[100]; //enable monitoring (32 max expected)
         bool initialized2 = false;
 
-        //thread over write contentController
-        private delegate void SetActionDelegate(int index);
-        SetActionDelegate SetActionChangeLedStatus;
-        SetActionDelegate SetActionFlagAssertedLed;
-        SetActionDelegate SetActionValMeasurement;
-        SetActionDelegate SetActionThermalControl;
 
         public bool threadIsSleep = false;      //incase roaming need to sleep thread
         MSA.MSAManager msaManager;      //read the msa csv file
@@ -34,8 +28,6 @@ namespace CFP
 
         public bool checkboxACO = false;
         public bool checkboxDCO = false;
-        public bool autolog = false; //enable the autolog
-        public static StreamWriter sw;
 
         private FileStream fs = null;
 
@@ -45,18 +37,10 @@ namespace CFP
 
         #region Control Tab declaretion
         private int modACO; // value is 0 or 2 to refelect ACO of 0W or 2W
-        // Variables to set the circles radial gradient colors
-        RadialGradientBrush Ellipse_On;
-        RadialGradientBrush Ellipse_Off;
-        RadialGradientBrush Ellipse_Disabled;
 
         int mb = 0; // Measument Bank (MB)
         #endregion
 
-        //************ Variables for Read all ************
-        object[] FlagParameters = { "HW_INTLK_FLAGS", "MOD_FLAGS", "PRGALRM_FLAGS", "APD_FLAGS", "TXLOS_FLAGS", "TXLOL_FLAGS", "RXLOS_FLAGS", "GLBALRM_FLAGS", "TEC_FLAGS", "WUF_FLAGS" };
-        object[] ValParameters = { "MEASUREMENT_BANK", "BIAS_HI_ALRM_THRESH", "BIAS_ALRM_HEADROOM", "TX_ALRM_HEADROOM", "RX_ALRM_HEADROOM", "MOD_ALARM_WARNING", "MOD_FAULT_STATUS", "MOD_TEMP_HI_ALM_THRESH", "MOD_TEMP_HI_WARN_THRESH", "MOD_TEMP_LO_ALM_THRESH", "MOD_TEMP_LO_WARN_THRESH", "MOD_VCC_HI_ALM_THRESH", "MOD_VCC_HI_WARN_THRESH", "MOD_VCC_LO_ALM_THRESH", "MOD_VCC_LO_WARN_THRESH", "BIAS_HI_ALM_THRESH", "BIAS_HI_WARN_THRESH", "BIAS_LO_ALM_THRESH", "BIAS_LO_WARN_THRESH", "TX_PWR_HI_ALM_THRESH", "TX_PWR_HI_WARN_THRESH", "TX_PWR_LO_ALM_THRESH", "TX_PWR_LO_WARN_THRESH", "RX_PWR_HI_ALM_THRESH", "RX_PWR_HI_WARN_THRESH", "RX_PWR_LO_ALM_THRESH", "RX_PWR_LO_WARN_THRESH" };
-        //************ End Variables for Read all ************
 
         //************ Variables for Monitor Tab ************
         ushort[] NetworkAlarmWarning = new ushort[3]; // 0 alarm1, 1 alarm2, 2 warning1
@@ -82,7 +66,6 @@ namespace CFP
         //************ Variables for Interrupts Tab ************
         ushort ModAlarmWarning;
         byte GLB_ALRM;
-        float Current;
         ushort Current1;
         float MaxCurrent;
         bool Mod_HWInterlock;

@@ -81,6 +81,8 @@ namespace CFP.MSA.Ennumerations
         BIT31 = 0x80000000  //(1UL<<31)
     }
 
+    public enum Blocks { B3A, B3B, B3C, B3D, B3E, B3F }
+
 
 
 
