@@ -1,28 +1,14 @@
 using System;
 using System.Net.Sockets;
-using CFP.MCU;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
-using CFP.AppLogging;
-using CFP.eeprom;
-using CFP.Gui;
-using CFP.Gui.Shared;
-using CFP.IO;
-using MS.WindowsAPICodePack.Internal;
-using MSUtil;
 using System.Security.Cryptography;
-using CsvHelper;
 using CFP.MSA.Ennumerations;
-using CFP.MSA.Pages;
 using CFP.MSA;
-using CFP.MCU.Pages;
 using System.Windows.Controls.Primitives;
-using ChartDirector;
-using CFP.Gui.Input;
-using GALNOVEL.WorkerBees;
-using cfp2apisharp;
+using CFP2APISharp;
 
 namespace CFP
 {

@@ -5,11 +5,7 @@ using System.Windows.Media.Animation;
 using System.Windows.Forms;
 using CFP;
 using CFP.MSA;
-using CFP.FlightPlan;
-using CFP.FlightPlan.Broadcast_Message;
-using CFP.FlightPlan.Agent;
 using CFP.MSA.Ennumerations;
-using Action = CFP.FlightPlan.Broadcast_Message.Preformative;
 using System.Windows.Controls.Primitives;
 
 namespace CFP
