@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Forms.Integration;
 using CFP.MSA;
 using CFP.MSA.Ennumerations;
-using CFP.MaximClasses;
 using System.Windows.Forms;
 
 namespace CFP

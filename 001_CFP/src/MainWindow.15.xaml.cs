@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using CFP2APISharp.CFP2Structure;
 using CFP2APISharp;
 
 namespace CFP

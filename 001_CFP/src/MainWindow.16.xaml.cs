@@ -10,6 +10,7 @@ using CFP2APISharp;
 using System.Threading;
 
 using CFP.MSA;
+using Ennumerations = CFP.MSA.Ennumerations;
 using System.Windows.Controls.Primitives;
 using System.IO;
 

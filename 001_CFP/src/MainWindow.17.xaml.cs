@@ -12,6 +12,7 @@ using System.Windows.Threading;
 
 using Microsoft.Win32;
 using CFP.MSA;
+using Ennumerations = CFP.MSA.Ennumerations;
 using CFP2APISharp;
 
 

@@ -5,8 +5,7 @@ using System.Windows.Controls;
 using CFP;
 using CFP.MSA;
 using CFP.MSA.Ennumerations;
-using CFP.MSA.IC.Operational.UploadDownload.DataRecord;
-using cfp2apiCsharp;
+using CFP2APISharp;
 
 
 namespace CFP
@@ -42,7 +41,7 @@ namespace CFP
         private void checkBox92d_Click(object sender, RoutedEventArgs e)
         {
             PauseMonitor();
-            this.msaManager.EnableRegisterCheckbox("B1F5", BITS.BIT3, ref this.checkBox90d);
+            this.msaManager.EnableRegisterCheckbox("B1F5", BITS.BIT3, ref this.checkBox92d);
             ResumeMonitor();
         }
 
