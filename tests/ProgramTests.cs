@@ -30,6 +30,15 @@ namespace Tests
         }
 
         [Fact]
+        public void Calculate2sComplement8_GivesTheSignedByte()
+        {
+            MSAManager msa = Manager();
+            Assert.Equal(127, msa.Calculate2sComplement8(0x7F));
+            Assert.Equal(-128, msa.Calculate2sComplement8(0x80));
+            Assert.Equal(-1, msa.Calculate2sComplement8(0xFF));
+        }
+
+        [Fact]
         public void ErrorProvider_FormatsTheStatusLine()
         {
             ErrorProvider errors = new ErrorProvider(0);

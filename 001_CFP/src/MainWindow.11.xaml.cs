@@ -522,11 +522,11 @@ namespace CFP
                 this.Cursor = Cursors.Wait;
                 for (int x = 0; x < 640; x++)
                 {
-                    dgv_MemoryContent_LB.DataGridView[1, x].Value = LBConnection.EEPROM_Read1(x + 32768).ToString("X2");
+                    dgv_MemoryContent_LB.DataGridView[1, x].Value = LBConnection.EEPROM_Read1(x < 384 ? x + 32768 : 0x8000 + 1664 + x).ToString("X2");
                 }
                 for (int x = 640; x < 1152; x++)
                 {
-                    dgv_MemoryContent_LB.DataGridView[1, x].Value = LBConnection.EEPROM_Read1(x + 32768).ToString("X4");
+                    dgv_MemoryContent_LB.DataGridView[1, x].Value = LBConnection.EEPROM_Read1(0x8000 + 1664 + 5888 + (x < 768 ? 0 : x < 1024 ? 384 : 384 + 256) + x).ToString("X4");
                 }
                 this.Cursor = Cursors.Arrow;
             }
@@ -691,7 +691,7 @@ namespace CFP
 
         private void image1_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.optics-vendor.example");
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("http://www.optics-vendor.example") { UseShellExecute = true });
         }
 
         private void chk_AutoLog_Click(object sender, RoutedEventArgs e)
