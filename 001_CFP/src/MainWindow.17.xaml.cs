@@ -103,6 +103,8 @@ namespace CFP
                     msaManager = null; //release object
                 }
                 msaManager = new MSAManager((DEVICETYPE)cb_deviceType.SelectedIndex, (ushort)cb_usb.Items.GetItemAt(cb_usb.SelectedIndex),ref sw); // init msaManager class
+                msaManager.cn.lb_MainWindow = this.lb_DisplayStatus;
+                msaManager.autolog = autolog;
             }
             else
             {
