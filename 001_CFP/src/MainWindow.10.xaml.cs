@@ -573,7 +573,7 @@ namespace CFP
                 ID_VendorDateCode.Text = str;
                 str = "";
                 temp = 0;
-                for (counter = 0x5C; counter < 0x5F; counter++)
+                for (counter = 0x5C; counter < 0x5E; counter++)
                 {
                     str += Convert.ToChar(mdio_data[counter]);
                     temp += mdio_data[counter];

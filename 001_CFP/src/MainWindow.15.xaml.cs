@@ -633,7 +633,7 @@ namespace CFP
             if (initialized)
             {
                 PauseMonitor();
-                msaManager.TX_PRBS("B011", comboBox11.SelectedIndex);
+                msaManager.TX_PRBS("A011", comboBox11.SelectedIndex);
                 ResumeMonitor();
             }
         }

@@ -124,7 +124,7 @@ namespace CFP
             comboBox49.SelectedIndex = (byte_b014 & (int)0x0080) >> 7;
             comboBox47.SelectedIndex = (byte_b014 & (int)0x0400) >> 10;
             comboBox344.SelectedIndex = (byte_b014 & (int)0x3000) >> 12;
-            comboBox48.SelectedIndex = (byte_b014 & (int)0x8000) >> 15;
+            comboBox48.SelectedIndex = (byte_b014 & (int)0x4000) >> 14;
     
             #endregion
 
@@ -420,6 +420,7 @@ namespace CFP
             if (checkbox_ACO.IsChecked == true)
             {
                 checkboxACO = true;
+                checkboxDCO = false;
                 // DISABLE the tabs
                 tab_Monitor.IsEnabled = false;
                 tab_load.IsEnabled = false;

@@ -46,7 +46,6 @@ namespace CFP
 
             //!!! DeviceCount must be 0 if .Detect() wasn't called. Because no devices were detected.
             deviceCount = 0;
-            enableMonitor = new bool[1];         
 
             fs = new FileStream("CFP2Log.log", FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite);
             sw = new StreamWriter(fs, Encoding.ASCII);

@@ -118,9 +118,9 @@ namespace CFP
             checkBox27.IsChecked = msaManager.IsBitSet16(_moduleStates, CFP.MSA.Ennumerations.BITS.BIT15);
             checkBox28.IsChecked = msaManager.IsBitSet16(_moduleStates, CFP.MSA.Ennumerations.BITS.BIT14);
             checkBox29.IsChecked = msaManager.IsBitSet16(_moduleStates, CFP.MSA.Ennumerations.BITS.BIT13);
-            checkBox30.IsChecked = msaManager.IsBitSet16(_moduleStates, CFP.MSA.Ennumerations.BITS.BIT12);
+            checkBox30.IsChecked = msaManager.IsBitSet16(_moduleStates, CFP.MSA.Ennumerations.BITS.BIT10);
             checkBox31.IsChecked = msaManager.IsBitSet16(_moduleStates, CFP.MSA.Ennumerations.BITS.BIT11);
-            checkBox32.IsChecked = msaManager.IsBitSet16(_moduleStates, CFP.MSA.Ennumerations.BITS.BIT10);
+            checkBox32.IsChecked = msaManager.IsBitSet16(_moduleStates, CFP.MSA.Ennumerations.BITS.BIT12);
             checkBox33.IsChecked = msaManager.IsBitSet16(_moduleStates, CFP.MSA.Ennumerations.BITS.BIT9);
 
             // CDR Initialization 
@@ -161,7 +161,7 @@ namespace CFP
             // Data Path Not Flags
             comboBox27.SelectedIndex = (_notFlag & 128) >> 7;
             comboBox28.SelectedIndex = (_notFlag & 1024) >> 10;
-            comboBox31.SelectedIndex = (_notFlag & 32768) >> 14;
+            comboBox31.SelectedIndex = (_notFlag & 16384) >> 14;
 
             button15_Click(sender, e);
         }

@@ -282,6 +282,7 @@ namespace CFP
 
 
             softwareRunning = false;
+            running.Clear();
 
 
 

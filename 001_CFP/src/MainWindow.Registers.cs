@@ -221,7 +221,7 @@ namespace CFP
             checkBox119.IsChecked = msaManager.IsBitSet16(RegB029, BITS.BIT15);
             checkBox120.IsChecked = msaManager.IsBitSet16(RegB029, BITS.BIT13);
             checkBox121.IsChecked = msaManager.IsBitSet16(RegB029, BITS.BIT7);
-            checkBox122.IsChecked = msaManager.IsBitSet16(RegB029, BITS.BIT8);
+            checkBox122.IsChecked = msaManager.IsBitSet16(RegB029, BITS.BIT6);
             checkBox123.IsChecked = msaManager.IsBitSet16(RegB029, BITS.BIT5);
             checkBox124.IsChecked = msaManager.IsBitSet16(RegB029, BITS.BIT4);
 /////////B02A/////////

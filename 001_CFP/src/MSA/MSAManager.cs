@@ -615,14 +615,17 @@ namespace CFP.MSA
         }
 
         /// <summary>
-        /// Checks the radio button whose index is the code held in a select register.
+        /// Checks the radio button whose index is the code held in a select register and unchecks the others.
         /// </summary>
         private void CheckRadio(int reg, params RadioButton[] radios)
         {
             int code = ReadMDIO(reg);
-            if (code != -1 && (code & SELECT_CODE) < radios.Length)
+            if (code != -1)
             {
-                radios[code & SELECT_CODE].IsChecked = true;
+                for (int i = 0; i < radios.Length; i++)
+                {
+                    radios[i].IsChecked = i == (code & SELECT_CODE);
+                }
             }
         }
 
