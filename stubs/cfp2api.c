@@ -3,11 +3,11 @@
  *
  * Used on machines without the board, where .NET loads it as CFP2API.dll.so. It is not the board's
  * library: it keeps the board's state in memory so that Wrapper and the program can run. One board,
- * instance 0 of type ML_CFP2. Per board: a connected flag (every call but enumerate, create and
- * connect fails while not connected), ports 0..9, an MDIO word space per device address, the board
- * EEPROM and a serial number; reads give back what was written. Power-on state of the module:
- * present (port 1 bit 0 clear), no global alarm (port 1 bit 5 set), module state A016 and B016 =
- * 0x0020 (Ready) at every device address.
+ * instance 0 of type ML_CFP2. Per board: a connected flag (every call but enumerate, create,
+ * connect and disconnect fails while not connected), ports 0..9, an MDIO word space per device
+ * address, the board EEPROM and a serial number; reads give back what was written. Power-on state
+ * of the module: present (port 1 bit 0 clear), no global alarm (port 1 bit 5 set), module state
+ * A016 and B016 = 0x0020 (Ready) at every device address.
  */
 #include <stdint.h>
 #include <string.h>
@@ -83,7 +83,7 @@ int mlcfp2_connect(struct board *b)
 
 int mlcfp2_disconnect(struct board *b)
 {
-    if (!ready(b))
+    if (b == NULL)
         return 0;
     b->connected = 0;
     return 1;

@@ -43,7 +43,7 @@ int OpenUSBPort(uint16_t instance)
 
 int CloseUSBPort(uint16_t instance)
 {
-    if (!ready(instance))
+    if (instance != 0)
         return 0;
     connected = 0;
     return 1;
