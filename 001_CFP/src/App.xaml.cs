@@ -35,9 +35,11 @@ namespace CFP
                 mw.Show();
                      
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                // no window to run in: report the error and end the application
+                System.Windows.MessageBox.Show(ex.ToString(), "CFP Host");
+                Shutdown();
             }
             
         }

@@ -47,7 +47,7 @@ namespace CFP
             //!!! DeviceCount must be 0 if .Detect() wasn't called. Because no devices were detected.
             deviceCount = 0;
 
-            fs = new FileStream("CFP2Log.log", FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite);
+            fs = new FileStream("CFP2Log.log", FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
             sw = new StreamWriter(fs, Encoding.ASCII);
 
             msaManager = new MSAManager(DEVICETYPE.ML_CFP2, 0, ref sw);
@@ -397,7 +397,7 @@ namespace CFP
                 {
                     if (e.RowIndex < 640)
                     {
-                        string value1 = dgv_MemoryContent.DataGridView[1, e.RowIndex].Value.ToString();
+                        string value1 = System.Convert.ToString(dgv_MemoryContent.DataGridView[1, e.RowIndex].Value);
                         if (value1.Length > 2)
                             value1 = value1.Remove(2, value1.Length - 2);
                         byte value3 = 0;
@@ -410,7 +410,7 @@ namespace CFP
                     }
                     else
                     {
-                        string value2 = dgv_MemoryContent.DataGridView[1, e.RowIndex].Value.ToString();
+                        string value2 = System.Convert.ToString(dgv_MemoryContent.DataGridView[1, e.RowIndex].Value);
                         if (value2.Length > 4)
                             value2 = value2.Remove(4, value2.Length - 4);
                         UInt16 value3 = 0;
@@ -436,7 +436,7 @@ namespace CFP
                 {
                     if (e.RowIndex < 1024)
                     {
-                        string value1 = dgv_MemoryContent_ACO.DataGridView[1, e.RowIndex].Value.ToString();
+                        string value1 = System.Convert.ToString(dgv_MemoryContent_ACO.DataGridView[1, e.RowIndex].Value);
                         if (value1.Length > 2)
                             value1 = value1.Remove(2, value1.Length - 2);
                         byte value3 = 0;
@@ -449,7 +449,7 @@ namespace CFP
                     }
                     else
                     {
-                        string value2 = dgv_MemoryContent_ACO.DataGridView[1, e.RowIndex].Value.ToString();
+                        string value2 = System.Convert.ToString(dgv_MemoryContent_ACO.DataGridView[1, e.RowIndex].Value);
                         if (value2.Length > 4)
                             value2 = value2.Remove(4, value2.Length - 4);
                         UInt16 value3 = 0;
@@ -476,7 +476,7 @@ namespace CFP
                 {
                     if (e.RowIndex < 640)
                     {
-                        string value1 = dgv_MemoryContent_LB.DataGridView[1, e.RowIndex].Value.ToString();
+                        string value1 = System.Convert.ToString(dgv_MemoryContent_LB.DataGridView[1, e.RowIndex].Value);
                         if (value1.Length > 2)
                             value1 = value1.Remove(2, value1.Length - 2);
                         byte value3 = 0;
@@ -489,7 +489,7 @@ namespace CFP
                     }
                     else
                     {
-                        string value2 = dgv_MemoryContent_LB.DataGridView[1, e.RowIndex].Value.ToString();
+                        string value2 = System.Convert.ToString(dgv_MemoryContent_LB.DataGridView[1, e.RowIndex].Value);
                         if (value2.Length > 4)
                             value2 = value2.Remove(4, value2.Length - 4);
                         UInt16 value3 = 0;

@@ -370,11 +370,11 @@ namespace CFP
             {
                 dgv_MemoryContent_ACO.DataGridView[4, i].Value = "Network Lane RX Alignment Status Enable";
             }
-            for (int i = 1408; i < (1428); i++)
+            for (int i = 1408; i < (1424); i++)
             {
                 dgv_MemoryContent_ACO.DataGridView[4, i].Value = "Network Lane RX Alignment Status PM Interval";
             }
-            for (int i = 1428; i < (1536); i++)
+            for (int i = 1424; i < (1536); i++)
             {
                 dgv_MemoryContent_ACO.DataGridView[4, i].Value = "Reserved";
             }

@@ -136,7 +136,7 @@ namespace CFP.CFPWrapper
         public MPResult CloseUSBPort(ushort ClassInstance)
         {
             bool status = apiCloseUSBPort(ClassInstance);
-            isConnected[ClassInstance] = !status;
+            isConnected[ClassInstance] = !status && isConnected[ClassInstance];
             if (!status) return MPResult.MPUSB_FAIL;
 
             return MPResult.MPUSB_SUCCESS;
@@ -152,7 +152,7 @@ namespace CFP.CFPWrapper
                 uint deviceConn = apiGetDeviceCount();
                 if (deviceConn != this.devicesChange)
                 {
-                    this.isConnected = new bool[deviceConn];
+                    Array.Resize(ref this.isConnected, (int)deviceConn);
                     this.devicesChange = deviceConn;
                 }
                 return deviceConn;

@@ -107,7 +107,7 @@ namespace CFP.CFPWrapper
         public MPResult CloseUSBPort()
         {
             bool apiResult = apiCloseUSBPort(ClassInstance);
-            isConnected = !apiResult;
+            isConnected = !apiResult && isConnected;
 
             if (apiResult != true)
             {

@@ -22,7 +22,7 @@ namespace FenlaTo.ErrorProvider
         /// </summary>
         int currentErr;
         /// <summary>
-        /// Holds one less than the array size, so a requested length of 10 gives 9.
+        /// Holds the array size, the number of records the log can keep.
         /// </summary>
         int logLength;
         Dictionary<ErrorList, string> errorDictionary = new Dictionary<ErrorList, string>();
@@ -34,12 +34,9 @@ namespace FenlaTo.ErrorProvider
                 logLength = 0;
             }
 
-            if (logLength != 0)
-            {
-                this.logLength = logLength - 1;
-                errorLogger = new Error[logLength];
-                currentErr = 0;
-            }
+            this.logLength = logLength;
+            errorLogger = new Error[logLength];
+            currentErr = 0;
 
 
             errorDictionary.Add(ErrorList.GeneralError, "General Error");
@@ -82,8 +79,8 @@ namespace FenlaTo.ErrorProvider
 
         public void LogError(string _errorSource,string _caller, ErrorList error)
         {
-            if (errorLogger[currentErr].errorSource != _errorSource |
-                currentErr == 0 && currentErr < logLength)        //don't save the same error repetetly
+            if (currentErr < logLength &&
+                (currentErr == 0 || errorLogger[currentErr - 1].errorSource != _errorSource))        //don't save the same error repetetly
             {
                 errorLogger[currentErr].errorSource = _errorSource;
                 errorLogger[currentErr].caller = _caller;
