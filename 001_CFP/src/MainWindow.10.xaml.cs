@@ -369,7 +369,7 @@ namespace CFP
                 temp = mdio_data[0x10] & 0x1F;
                 ID_NbActiveTransFiber.Text = temp.ToString();
                 temp = mdio_data[0x11] & 0x1F;
-                ID_NbActiveTransFiber.Text = temp.ToString();
+                ID_NbActiveRecFiber.Text = temp.ToString();
                 temp = mdio_data[0x12] << 8;
                 temp |= mdio_data[0x13];
                 str = ((float)temp * 0.025).ToString() + " nm";
@@ -765,31 +765,31 @@ namespace CFP
         {
             double Value;
 
-            double.TryParse(textBox42.Text, out Value);
-            slider2.Value = Value;
+            if (double.TryParse(textBox42.Text, out Value))
+                slider2.Value = Value;
         }
         void textBox43_TextChanged(object sender, TextChangedEventArgs e)
         {
             double Value;
 
-            double.TryParse(textBox43.Text, out Value);
-            slider3.Value = Value;
+            if (double.TryParse(textBox43.Text, out Value))
+                slider3.Value = Value;
         }
 
         void textBox44_TextChanged(object sender, TextChangedEventArgs e)
         {
             double Value;
 
-            double.TryParse(textBox44.Text, out Value);
-            slider7.Value = Value;
+            if (double.TryParse(textBox44.Text, out Value))
+                slider7.Value = Value;
         }
 
         void textBox45_TextChanged(object sender, TextChangedEventArgs e)
         {
             double Value;
 
-            double.TryParse(textBox45.Text, out Value);
-            slider8.Value = Value;
+            if (double.TryParse(textBox45.Text, out Value))
+                slider8.Value = Value;
         }
         void slider3_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
@@ -808,13 +808,13 @@ namespace CFP
 
         void button20_Click(object sender, RoutedEventArgs e)
         {
+            PauseMonitor();
             try
             {
-                ushort tempHiTempValue = (ushort)(double.Parse(textBox42.Text) * 256.0);
-                ushort tempLoTempValue = (ushort)(double.Parse(textBox44.Text) * 256.0);
+                ushort tempHiTempValue = (ushort)(short)(double.Parse(textBox42.Text) * 256.0);
+                ushort tempLoTempValue = (ushort)(short)(double.Parse(textBox44.Text) * 256.0);
                 ushort tempHiBiasValue = (ushort)(double.Parse(textBox43.Text) * 256.0);
                 ushort tempLoBiasValue = (ushort)(double.Parse(textBox45.Text) * 256.0);
-                PauseMonitor();
                 msaManager.WriteMDIO("8080", (ushort)((tempHiTempValue & 0xff00) >> 8));
                 msaManager.WriteMDIO("8081", (ushort)(tempHiTempValue & 0x00ff));
                 msaManager.WriteMDIO("8410", tempHiTempValue);
@@ -827,12 +827,12 @@ namespace CFP
                 msaManager.WriteMDIO("8086", (ushort)((tempLoTempValue & 0xff00) >> 8));
                 msaManager.WriteMDIO("8087", (ushort)(tempLoTempValue & 0x00ff));
                 msaManager.WriteMDIO("8413", tempLoTempValue);
-                ResumeMonitor();
             }
             catch
             {
                 lb_DisplayStatus.Items.Insert(0, "Error updating Threshold registers");
             }
+            ResumeMonitor();
 
         }
 
@@ -840,32 +840,32 @@ namespace CFP
         {
             double Value;
 
-            double.TryParse(textBox46.Text, out Value);
-            slider9.Value = Value;
+            if (double.TryParse(textBox46.Text, out Value))
+                slider9.Value = Value;
         }
 
         private void textBox47_TextChanged(object sender, TextChangedEventArgs e)
         {
             double Value;
 
-            double.TryParse(textBox47.Text, out Value);
-            slider10.Value = Value;
+            if (double.TryParse(textBox47.Text, out Value))
+                slider10.Value = Value;
         }
 
         private void textBox48_TextChanged(object sender, TextChangedEventArgs e)
         {
             double Value;
 
-            double.TryParse(textBox48.Text, out Value);
-            slider11.Value = Value;
+            if (double.TryParse(textBox48.Text, out Value))
+                slider11.Value = Value;
         }
 
         private void textBox49_TextChanged(object sender, TextChangedEventArgs e)
         {
             double Value;
 
-            double.TryParse(textBox49.Text, out Value);
-            slider12.Value = Value;
+            if (double.TryParse(textBox49.Text, out Value))
+                slider12.Value = Value;
         }
 
         private void slider9_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
@@ -890,13 +890,13 @@ namespace CFP
 
         private void button21_Click(object sender, RoutedEventArgs e)
         {
+            PauseMonitor();
             try
             {
                 ushort tempHiTxPwrValue = (ushort)(double.Parse(textBox46.Text) * 10.0);
                 ushort tempLoTxPwrValue = (ushort)(double.Parse(textBox48.Text) * 10.0);
                 ushort tempHiRxPwrValue = (ushort)(double.Parse(textBox47.Text) * 10.0);
                 ushort tempLoRxPwrValue = (ushort)(double.Parse(textBox49.Text) * 10.0);
-                PauseMonitor();
                 msaManager.WriteMDIO("8088", (ushort)((tempHiTxPwrValue & 0xff00) >> 8));
                 msaManager.WriteMDIO("8089", (ushort)(tempHiTxPwrValue & 0x00ff));
                 msaManager.WriteMDIO("808A", (ushort)((tempHiRxPwrValue & 0xff00) >> 8));
@@ -905,44 +905,44 @@ namespace CFP
                 msaManager.WriteMDIO("808D", (ushort)(tempLoRxPwrValue & 0x00ff));
                 msaManager.WriteMDIO("808E", (ushort)((tempLoTxPwrValue & 0xff00) >> 8));
                 msaManager.WriteMDIO("808F", (ushort)(tempLoTxPwrValue & 0x00ff));
-                ResumeMonitor();
             }
             catch
             {
                 lb_DisplayStatus.Items.Insert(0, "Error updating Threshold registers");
             }	
+            ResumeMonitor();
         }
 
         private void textBox50_TextChanged(object sender, TextChangedEventArgs e)
         {
             double Value;
 
-            double.TryParse(textBox50.Text, out Value);
-            slider13.Value = Value;
+            if (double.TryParse(textBox50.Text, out Value))
+                slider13.Value = Value;
         }
 
         private void textBox51_TextChanged(object sender, TextChangedEventArgs e)
         {
             double Value;
 
-            double.TryParse(textBox51.Text, out Value);
-            slider14.Value = Value;
+            if (double.TryParse(textBox51.Text, out Value))
+                slider14.Value = Value;
         }
 
         private void textBox52_TextChanged(object sender, TextChangedEventArgs e)
         {
             double Value;
 
-            double.TryParse(textBox52.Text, out Value);
-            slider15.Value = Value;
+            if (double.TryParse(textBox52.Text, out Value))
+                slider15.Value = Value;
         }
 
         private void textBox53_TextChanged(object sender, TextChangedEventArgs e)
         {
             double Value;
 
-            double.TryParse(textBox53.Text, out Value);
-            slider16.Value = Value;
+            if (double.TryParse(textBox53.Text, out Value))
+                slider16.Value = Value;
         }
 
         private void slider13_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)

@@ -25,6 +25,7 @@ namespace CFP
         private void button22_Click(object sender, RoutedEventArgs e)
         {
             /* Load Channel LOS high / low threshold value into ML4012 MSA Device */
+            PauseMonitor();
             try
             {
                 UInt16 Chan1 = (UInt16)(Double.Parse(textBox50.Text) * 2000);
@@ -32,7 +33,6 @@ namespace CFP
                 UInt16 Chan3 = (UInt16)(Double.Parse(textBox51.Text) * 2000);
                 UInt16 Chan4 = (UInt16)(Double.Parse(textBox53.Text) * 2000);
 
-                PauseMonitor();
 
                 msaManager.WriteMDIO("8090", (UInt16)((Chan1 & 0xFF00) >> 8));
                 msaManager.WriteMDIO("8091", (UInt16)(Chan1 & 0x00FF));
@@ -46,41 +46,41 @@ namespace CFP
                 msaManager.WriteMDIO("8096", (UInt16)((Chan2 & 0xFF00) >> 8));
                 msaManager.WriteMDIO("8097", (UInt16)(Chan2 & 0x00FF));
 
-                ResumeMonitor();
             }
             catch
             {
                 lb_DisplayStatus.Items.Insert(0, "Error updating Threshold registers");
             }
+            ResumeMonitor();
         }
 
 
         private void textBox54_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox54.Text, out number);
-            slider17.Value = number;
+            if (double.TryParse(textBox54.Text, out number))
+                slider17.Value = number;
         }
 
         private void textBox55_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox55.Text, out number);
-            slider18.Value = number;
+            if (double.TryParse(textBox55.Text, out number))
+                slider18.Value = number;
         }
 
         private void textBox56_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox56.Text, out number);
-            slider19.Value = number;
+            if (double.TryParse(textBox56.Text, out number))
+                slider19.Value = number;
         }
 
         private void textBox57_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox57.Text, out number);
-            slider20.Value = number;
+            if (double.TryParse(textBox57.Text, out number))
+                slider20.Value = number;
         }
 
         private void slider17_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
@@ -107,6 +107,7 @@ namespace CFP
         private void button23_Click(object sender, RoutedEventArgs e)
         {
             /* Load Channel LOW high / low threshold value into ML4012 MSA Device */
+            PauseMonitor();
             try
             {
                 UInt16 Shut1 = (UInt16)(Double.Parse(textBox54.Text) * 2000);
@@ -114,7 +115,6 @@ namespace CFP
                 UInt16 Shut3 = (UInt16)(Double.Parse(textBox55.Text) * 2000);
                 UInt16 Shut4 = (UInt16)(Double.Parse(textBox57.Text) * 2000);
 
-                PauseMonitor();
 
                 msaManager.WriteMDIO("80A8", (UInt16)((Shut1 & 0xFF00) >> 8));
                 msaManager.WriteMDIO("80A9", (UInt16)(Shut1 & 0x00FF));
@@ -128,40 +128,40 @@ namespace CFP
                 msaManager.WriteMDIO("80AE", (UInt16)((Shut2 & 0xFF00) >> 8));
                 msaManager.WriteMDIO("80AF", (UInt16)(Shut2 & 0x00FF));
 
-                ResumeMonitor();
             }
             catch
             {
                 lb_DisplayStatus.Items.Insert(0, "Error updating Threshold registers");
             }        
+            ResumeMonitor();
         }
 
         private void textBox58_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox58.Text, out number);
-            slider21.Value = number;
+            if (double.TryParse(textBox58.Text, out number))
+                slider21.Value = number;
         }
 
         private void textBox59_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox59.Text, out number);
-            slider22.Value = number;
+            if (double.TryParse(textBox59.Text, out number))
+                slider22.Value = number;
         }
 
         private void textBox60_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox60.Text, out number);
-            slider23.Value = number;
+            if (double.TryParse(textBox60.Text, out number))
+                slider23.Value = number;
         }
 
         private void textBox61_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox61.Text, out number);
-            slider24.Value = number;
+            if (double.TryParse(textBox61.Text, out number))
+                slider24.Value = number;
         }
 
         private void slider21_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
@@ -187,13 +187,13 @@ namespace CFP
         private void button24_Click(object sender, RoutedEventArgs e)
         {
             /* Load Channel power high threshold value into ML4012 MSA Device */
+            PauseMonitor();
             try
             {
                 UInt16 Pwr1 = (UInt16)(Double.Parse(textBox58.Text) * 10000);
                 UInt16 Pwr2 = (UInt16)(Double.Parse(textBox60.Text) * 10000);
                 UInt16 Pwr3 = (UInt16)(Double.Parse(textBox59.Text) * 10000);
                 UInt16 Pwr4 = (UInt16)(Double.Parse(textBox61.Text) * 10000);
-                PauseMonitor();
 
                 msaManager.WriteMDIO("80B0", (UInt16)((Pwr1 & 0xFF00) >> 8));
                 msaManager.WriteMDIO("80B1", (UInt16)(Pwr1 & 0x00FF));
@@ -206,40 +206,40 @@ namespace CFP
 
                 msaManager.WriteMDIO("80B6", (UInt16)((Pwr2 & 0xFF00) >> 8));
                 msaManager.WriteMDIO("80B7", (UInt16)(Pwr2 & 0x00FF));
-                ResumeMonitor();
             }
             catch
             {
                 lb_DisplayStatus.Items.Insert(0, "Error updating Threshold registers");
             }
+            ResumeMonitor();
         }
 
         private void textBox62_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox62.Text, out number);
-            slider25.Value = number;
+            if (double.TryParse(textBox62.Text, out number))
+                slider25.Value = number;
         }
 
         private void textBox63_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox63.Text, out number);
-            slider26.Value = number;
+            if (double.TryParse(textBox63.Text, out number))
+                slider26.Value = number;
         }
 
         private void textBox64_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox64.Text, out number);
-            slider27.Value = number;
+            if (double.TryParse(textBox64.Text, out number))
+                slider27.Value = number;
         }
 
         private void textBox65_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox65.Text, out number);
-            slider28.Value = number;
+            if (double.TryParse(textBox65.Text, out number))
+                slider28.Value = number;
         }
 
         private void slider25_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
@@ -266,6 +266,7 @@ namespace CFP
         {
             /*Load Channel power high low threshold value into ML4012 MSA Device */
 
+            PauseMonitor();
             try
             {
                 UInt16 Pow1 = (UInt16)(Double.Parse(textBox62.Text) * 256);
@@ -273,7 +274,6 @@ namespace CFP
                 UInt16 Pow3 = (UInt16)(Double.Parse(textBox63.Text) * 256);
                 UInt16 Pow4 = (UInt16)(Double.Parse(textBox65.Text) * 256);
 
-                PauseMonitor();
 
                 msaManager.WriteMDIO("80B8", (UInt16)((Pow1 & 0xFF00) >> 8));
                 msaManager.WriteMDIO("80B9", (UInt16)(Pow1 & 0x00FF));
@@ -287,40 +287,40 @@ namespace CFP
                 msaManager.WriteMDIO("80BE", (UInt16)((Pow2 & 0xFF00) >> 8));
                 msaManager.WriteMDIO("80BF", (UInt16)(Pow2 & 0x00FF));
 
-                ResumeMonitor();
             }
             catch
             {
                 lb_DisplayStatus.Items.Insert(0, "Error updating Threshold registers");
             }
+            ResumeMonitor();
         }
 
         private void textBox66_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox66.Text, out number);
-            slider29.Value = number;
+            if (double.TryParse(textBox66.Text, out number))
+                slider29.Value = number;
         }
 
         private void textBox67_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox67.Text, out number);
-            slider30.Value = number;
+            if (double.TryParse(textBox67.Text, out number))
+                slider30.Value = number;
         }
 
         private void textBox68_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox68.Text, out number);
-            slider31.Value = number;
+            if (double.TryParse(textBox68.Text, out number))
+                slider31.Value = number;
         }
 
         private void textBox69_TextChanged(object sender, TextChangedEventArgs e)
         {
             double number;
-            double.TryParse(textBox69.Text, out number);
-            slider32.Value = number;
+            if (double.TryParse(textBox69.Text, out number))
+                slider32.Value = number;
         }
 
         private void slider29_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
@@ -345,6 +345,7 @@ namespace CFP
 
         private void button26_Click(object sender, RoutedEventArgs e)
         {
+            PauseMonitor();
             try
             {
                 UInt16 BI1 = (UInt16)(Double.Parse(textBox66.Text) * 10000);
@@ -352,7 +353,6 @@ namespace CFP
                 UInt16 BI3 = (UInt16)(Double.Parse(textBox67.Text) * 10000);
                 UInt16 BI4 = (UInt16)(Double.Parse(textBox69.Text) * 10000);
 
-                PauseMonitor();
                 msaManager.WriteMDIO("80C0", (UInt16)((BI1 & 0xFF00) >> 8));
                 msaManager.WriteMDIO("80C1", (UInt16)(BI1 & 0x00FF));
 
@@ -365,13 +365,13 @@ namespace CFP
                 msaManager.WriteMDIO("80C6", (UInt16)((BI2 & 0xFF00) >> 8));
                 msaManager.WriteMDIO("80C7", (UInt16)(BI2 & 0x00FF));
 
-                ResumeMonitor();
 
             }
             catch
             {
                 lb_DisplayStatus.Items.Insert(0, "Error updating Threshold registers");
             }
+            ResumeMonitor();
         }
 
         //showing the Maintenance Dialog on mouse double click
@@ -439,11 +439,15 @@ namespace CFP
             {
                 int CMP = comboBox14.SelectedIndex;
                 int CMP2 = int.Parse(textBox71.Text, System.Globalization.NumberStyles.HexNumber);
-                LBConnection.SetPort(CMP, CMP2);
+                if (!LBConnection.SetPort(CMP, CMP2))
+                {
+                    MessageBox.Show("Setting port was unsuccessful.");
+                }
             }
 
             catch
             {
+                MessageBox.Show("Setting port was unsuccessful.");
             }
         }
 
@@ -457,8 +461,14 @@ namespace CFP
             }
 
             UInt16 value = 0;
+            UInt16 address;
 
-            LBConnection.EEPROM_Read(UInt16.Parse(textBox73.Text, System.Globalization.NumberStyles.HexNumber), ref value);
+            if (!UInt16.TryParse(textBox73.Text, System.Globalization.NumberStyles.HexNumber, null, out address))
+            {
+                MessageBox.Show("Reading EEPROM register was unsuccessful.");
+                return;
+            }
+            LBConnection.EEPROM_Read(address, ref value);
             textBox74.Text = value.ToString("X");
         }
 
@@ -472,7 +482,8 @@ namespace CFP
                 return;
             }
 
-            if (!LBConnection.EEPROM_Write(UInt16.Parse(textBox73.Text, System.Globalization.NumberStyles.HexNumber), UInt16.Parse(textBox74.Text, System.Globalization.NumberStyles.HexNumber)))
+            UInt16 address, data;
+            if (!UInt16.TryParse(textBox73.Text, System.Globalization.NumberStyles.HexNumber, null, out address) || !UInt16.TryParse(textBox74.Text, System.Globalization.NumberStyles.HexNumber, null, out data) || !LBConnection.EEPROM_Write(address, data))
 
             {
                 MessageBox.Show("Setting EEPROM register was unsuccessful.");
@@ -617,14 +628,20 @@ namespace CFP
                 sr.ReadLine();
                 string[] lineoftext;
                 int x = 0;
-                for (int i = 0; i < 1152; i++)
+                try
                 {
-                    lineoftext = sr.ReadLine().Split(',');
-                    dgv_MemoryContent_LB.DataGridView[1, x].Value = lineoftext[1].Remove(0, 2);
-                    x++;
+                    for (int i = 0; i < 1152; i++)
+                    {
+                        lineoftext = sr.ReadLine().Split(',');
+                        dgv_MemoryContent_LB.DataGridView[1, x].Value = lineoftext[1].Remove(0, 2);
+                        x++;
+                    }
                 }
-                sr.Close();
-                this.Cursor = Cursors.Arrow;
+                finally
+                {
+                    sr.Close();
+                    this.Cursor = Cursors.Arrow;
+                }
             }
         }
 
@@ -643,23 +660,23 @@ namespace CFP
 
         private void button37_Click(object sender, RoutedEventArgs e)
         {
+            PauseMonitor();
             try
             {
                 if (msaManager.IsConnected())
                 {
-                    PauseMonitor();
                     if (!checkboxACO)
                         msaManager.WriteMDIO("8400", 0);
                     else
                         msaManager.WriteMDIO("9400", 0);
                     textBox78.Text = "";
-                    ResumeMonitor();
                 }
             }
             catch
             {
                 MessageBox.Show("Error setting insertion counter", "CFP Host", MessageBoxButton.OK, MessageBoxImage.Hand);
             }
+            ResumeMonitor();
         }
 
         private void button38_Click(object sender, RoutedEventArgs e)
@@ -710,23 +727,23 @@ namespace CFP
 
         private void btn_SaveNVR_Click(object sender, RoutedEventArgs e)
         {
+            PauseMonitor();
             try
             {
                 if (msaManager.IsConnected())
                 {
-                    PauseMonitor();
                     if (!checkboxACO)
                         msaManager.WriteMDIO("A004", 0x0020);
                     else
                         msaManager.WriteMDIO("B004", 0x0020);
                     Thread.Sleep(1500);
-                    ResumeMonitor();
                 }
             }
             catch
             {
                 MessageBox.Show("Error setting insertion counter", "CFP Host", MessageBoxButton.OK, MessageBoxImage.Hand);
             }
+            ResumeMonitor();
         }
 
         private void button40_Click(object sender, RoutedEventArgs e)

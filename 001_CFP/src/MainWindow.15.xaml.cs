@@ -811,8 +811,8 @@ namespace CFP
         private void textBox84_TextChanged(object sender, TextChangedEventArgs e)
         {
             double dec;
-            double.TryParse(textBox84.Text, out dec);
-            slider36.Value = dec;
+            if (double.TryParse(textBox84.Text, out dec))
+                slider36.Value = dec;
         }
 
         private void slider36_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)

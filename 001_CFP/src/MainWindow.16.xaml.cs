@@ -339,7 +339,7 @@ namespace CFP
                 return;
             }
 
-            fGrid = new FileStream(dialog.FileName.Replace(".csv", "") + ".csv", FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite);
+            fGrid = new FileStream(dialog.FileName.Replace(".csv", "") + ".csv", FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
             sGrid = new StreamWriter(fGrid, System.Text.Encoding.ASCII);
             sGrid.WriteLine(DateTime.Now);
             sGrid.WriteLine("CFP Host: MSA");
@@ -393,15 +393,21 @@ namespace CFP
 
             int counter = 0;
 
-            for (int i = 0; i < 3584; i++)
+            try
             {
-                linetxt = sr.ReadLine().Split(',');
-                dgv_MemoryContent_ACO.DataGridView[1, counter].Value = linetxt[1].Remove(0, 2);
-                counter++;
+                for (int i = 0; i < 3584; i++)
+                {
+                    linetxt = sr.ReadLine().Split(',');
+                    dgv_MemoryContent_ACO.DataGridView[1, counter].Value = linetxt[1].Remove(0, 2);
+                    counter++;
+                }
             }
-            sr.Close();
-            this.Cursor = Cursors.Arrow;
-            ResumeMonitor();
+            finally
+            {
+                sr.Close();
+                this.Cursor = Cursors.Arrow;
+                ResumeMonitor();
+            }
         }
 
         #endregion ACO

@@ -262,14 +262,22 @@ namespace CFP
                 return;
             }
             PauseMonitor();
-            ushort dataIn = (ushort)(byte.Parse(tb_passByte1LS.Text, System.Globalization.NumberStyles.HexNumber) << 8);
-            dataIn += byte.Parse(tb_passByte2LS.Text, System.Globalization.NumberStyles.HexNumber);
-            bool checkWrite = msaManager.WriteMDIO("A000", dataIn);
-            Thread.Sleep(5);
-            dataIn = (ushort)(byte.Parse(tb_passByte3LS.Text, System.Globalization.NumberStyles.HexNumber) << 8);
-            dataIn += byte.Parse(tb_passByte4LS.Text, System.Globalization.NumberStyles.HexNumber);
-            checkWrite = checkWrite && msaManager.WriteMDIO("A001", dataIn);
-            Thread.Sleep(5);
+            bool checkWrite = false;
+            try
+            {
+                ushort dataIn = (ushort)(byte.Parse(tb_passByte1LS.Text, System.Globalization.NumberStyles.HexNumber) << 8);
+                dataIn += byte.Parse(tb_passByte2LS.Text, System.Globalization.NumberStyles.HexNumber);
+                checkWrite = msaManager.WriteMDIO("A000", dataIn);
+                Thread.Sleep(5);
+                dataIn = (ushort)(byte.Parse(tb_passByte3LS.Text, System.Globalization.NumberStyles.HexNumber) << 8);
+                dataIn += byte.Parse(tb_passByte4LS.Text, System.Globalization.NumberStyles.HexNumber);
+                checkWrite = checkWrite && msaManager.WriteMDIO("A001", dataIn);
+                Thread.Sleep(5);
+            }
+            catch (Exception)
+            {
+                // a password byte that is not hex: the password is not entered
+            }
             ResumeMonitor();
             MessageBox.Show((checkWrite) ? "Password was successfully entered." : "Could not enter password to module.");
         }

@@ -67,12 +67,12 @@ namespace CFP
                 {
                     String stringToPaste = (String)e.DataObject.GetData(typeof(String));
                     Regex regex = new Regex("^([a-fA-F0-9]{2})$");
-                    if (regex.IsMatch(stringToPaste) == true)
+                    if (regex.IsMatch(stringToPaste) == true && (sender as TextBox).Text.Length == 0)
                     {
                         return;
                     }
-                    (sender as TextBox).Text = initialText;//if text does not comply with the reg-ex send initial text back to the text box
                 }
+                (sender as TextBox).Text = initialText;//if the clipboard content cannot be pasted send initial text back to the text box
             }
             e.CancelCommand();
         }
@@ -104,17 +104,25 @@ namespace CFP
 
             PauseMonitor();
 
-            UInt16 data = (UInt16)(byte.Parse(tb_passByte1LSb0.Text, NumberStyles.HexNumber) << 8);
-            data += byte.Parse(tb_passByte2LSb0.Text, NumberStyles.HexNumber);
-            bool write_success_1 = msaManager.WriteMDIO("B000", data);
+            bool write_success_2 = false;
+            try
+            {
+                UInt16 data = (UInt16)(byte.Parse(tb_passByte1LSb0.Text, NumberStyles.HexNumber) << 8);
+                data += byte.Parse(tb_passByte2LSb0.Text, NumberStyles.HexNumber);
+                bool write_success_1 = msaManager.WriteMDIO("B000", data);
 
-            Thread.Sleep(5);
+                Thread.Sleep(5);
 
-            data = (UInt16)(byte.Parse(tb_passByte3LSb0.Text, NumberStyles.HexNumber) << 8);
-            data += byte.Parse(tb_passByte4LSb0.Text, NumberStyles.HexNumber);
-            bool write_success_2 = write_success_1 && msaManager.WriteMDIO("B001", data);
+                data = (UInt16)(byte.Parse(tb_passByte3LSb0.Text, NumberStyles.HexNumber) << 8);
+                data += byte.Parse(tb_passByte4LSb0.Text, NumberStyles.HexNumber);
+                write_success_2 = write_success_1 && msaManager.WriteMDIO("B001", data);
 
-            Thread.Sleep(5);
+                Thread.Sleep(5);
+            }
+            catch (Exception)
+            {
+                // a password byte that is not hex: the password is not entered
+            }
 
             ResumeMonitor();
 

@@ -56,8 +56,8 @@ namespace CFP
         private void textBox70_TextChanged(object sender, TextChangedEventArgs e)
         {
             double index;
-            double.TryParse(this.textBox70.Text, out index);
-            slider1.Value = index;
+            if (double.TryParse(this.textBox70.Text, out index))
+                slider1.Value = index;
         }
 
         private void b_SetPWM_Click(object sender, RoutedEventArgs e)
@@ -308,16 +308,22 @@ namespace CFP
                 sr.ReadLine();
 
                 int dgSize = 0;
-                for (int i = 0; i < 1152; i++)
+                try
                 {
-                    spl = sr.ReadLine().Split(',');
+                    for (int i = 0; i < 1152; i++)
+                    {
+                        spl = sr.ReadLine().Split(',');
 
-                    dgv_MemoryContent.DataGridView[1, dgSize].Value = spl[1].Remove(0, 2);
-                    dgSize++;
+                        dgv_MemoryContent.DataGridView[1, dgSize].Value = spl[1].Remove(0, 2);
+                        dgSize++;
+                    }
                 }
-                sr.Close();
-                this.Cursor = Cursors.Arrow;
-                ResumeMonitor();
+                finally
+                {
+                    sr.Close();
+                    this.Cursor = Cursors.Arrow;
+                    ResumeMonitor();
+                }
             }
         }
     }

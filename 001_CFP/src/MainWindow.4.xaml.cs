@@ -54,17 +54,19 @@ namespace CFP
                  
                    // On a good ping the warning light is set to disabled and the OK light to ok.
                    // Both are set on every successful pass, so the warning shown after a lost link
-                   // is cleared by the first ping that succeeds once monitoring runs again.
+                   // is cleared by the first ping that succeeds once monitoring runs again. The
+                   // loss counter starts again at zero, so only failures in a row count.
                    ChangeStatus(ref elps_Warning, (int)status.disabled);
                    ChangeStatus(ref elps_OK, (int)status.ok);
+                   usbConTimesLost = 0;
 
                }
                else{
 
                    // The loss counter is compared before it is incremented. With a count that
-                   // starts at zero, the first four failures only raise it to 1, 2, 3 and 4, and
-                   // the fifth failure finds 4 > 3 and disconnects. Within this method the counter
-                   // only ever increases.
+                   // starts at zero, the first four failures in a row only raise it to 1, 2, 3
+                   // and 4, and the fifth finds 4 > 3 and disconnects. A good ping in between
+                   // sets it back to zero.
                    if(usbConTimesLost > 3)
                    {
                        // Once the limit is passed the indicators show the lost-link state. The
@@ -793,10 +795,10 @@ namespace CFP
                         // the same scale as the A-block bias readings.
                         if (msaManager.B36TxLsrBiasCurr(ref intarg))
                         {
-                            ValMeasurement(tbox_txlbc0, (intarg[0]/1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc1, (intarg[1] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc2, (intarg[2] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc3, (intarg[3] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc0, ((float)intarg[0] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc1, ((float)intarg[1] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc2, ((float)intarg[2] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc3, ((float)intarg[3] / 1000).ToString() + " mA");
                         }
 
 
@@ -804,10 +806,10 @@ namespace CFP
                         // boxes, scaled and labelled like the transmitter bias currents.
                         if (msaManager.B37RxLsrBiasCurr(ref intarg))
                         {
-                            ValMeasurement(tbox_rxlbc0, (intarg[0] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc1, (intarg[1] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc2, (intarg[2] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc3, (intarg[3] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc0, ((float)intarg[0] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc1, ((float)intarg[1] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc2, ((float)intarg[2] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc3, ((float)intarg[3] / 1000).ToString() + " mA");
                         }
 
 
@@ -1303,14 +1305,14 @@ namespace CFP
                         // shown in mA.
                         if (msaManager.B36TxLsrBiasCurr(ref intarg))
                         {
-                            ValMeasurement(tbox_txlbc0, (intarg[0]/1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc1, (intarg[1] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc2, (intarg[2] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc3, (intarg[3] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc4, (intarg[4] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc5, (intarg[5] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc6, (intarg[6] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc7, (intarg[7] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc0, ((float)intarg[0] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc1, ((float)intarg[1] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc2, ((float)intarg[2] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc3, ((float)intarg[3] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc4, ((float)intarg[4] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc5, ((float)intarg[5] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc6, ((float)intarg[6] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc7, ((float)intarg[7] / 1000).ToString() + " mA");
                         }
 
 
@@ -1318,14 +1320,14 @@ namespace CFP
                         // display as the transmitter ones.
                         if (msaManager.B37RxLsrBiasCurr(ref intarg))
                         {
-                            ValMeasurement(tbox_rxlbc0, (intarg[0] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc1, (intarg[1] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc2, (intarg[2] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc3, (intarg[3] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc4, (intarg[4] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc5, (intarg[5] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc6, (intarg[6] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc7, (intarg[7] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc0, ((float)intarg[0] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc1, ((float)intarg[1] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc2, ((float)intarg[2] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc3, ((float)intarg[3] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc4, ((float)intarg[4] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc5, ((float)intarg[5] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc6, ((float)intarg[6] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc7, ((float)intarg[7] / 1000).ToString() + " mA");
                         }
 
 

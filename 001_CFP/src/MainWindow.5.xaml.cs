@@ -90,6 +90,7 @@ namespace CFP
                     cb_deviceType.IsEnabled = false;
                     cb_usb.IsEnabled = false;
                     lb_DisplayStatus.Items.Clear();
+                    fwinfo = new FWInfo();
                     if (!msaManager.cn.cfp2Wrapper.Ping(ref fwinfo))
                     {
                         lb_DisplayStatus.Items.Insert(0, "Unable to get boad Firmware Information");
@@ -188,6 +189,7 @@ namespace CFP
                                 {
                                     MessageBox.Show("could not read port E.");
                                     this.ResumeMonitor();
+                                    this.ResumeMonitor();   // and the pause taken at the start of this click
                                     return;
                                 }
 
@@ -269,8 +271,9 @@ namespace CFP
                     ChangeStatus(ref elps_OK, CommonDefinitions.Status.NotOK);
                     ChangeStatus(ref elps_Warning, CommonDefinitions.Status.NotOK);
                 }
-                catch (Exception)
+                catch (Exception exp)
                 {
+                    MessageBox.Show(exp.Message);
                 }
             }
             this.btn_Initialize.IsHitTestVisible = true;
@@ -345,9 +348,16 @@ namespace CFP
         private void button10_Click(object sender, RoutedEventArgs e)
         {
             this.PauseMonitor();
-            int portAdress = (cbo_test_PortAddress.SelectedIndex);
-            int value = int.Parse(txt_test_PortVCalue.Text, System.Globalization.NumberStyles.HexNumber);
-            msaManager.SetPort(portAdress, value);
+            try
+            {
+                int portAdress = (cbo_test_PortAddress.SelectedIndex);
+                int value = int.Parse(txt_test_PortVCalue.Text, System.Globalization.NumberStyles.HexNumber);
+                msaManager.SetPort(portAdress, value);
+            }
+            catch (Exception exp)
+            {
+                MessageBox.Show(exp.Message);
+            }
             this.ResumeMonitor();
 
         }
@@ -361,11 +371,11 @@ namespace CFP
             }
             else
             {
-                int address = int.Parse(txt_MDIO_PortAddress.Text, System.Globalization.NumberStyles.HexNumber);
+                int address;
 
 
 
-                if (!msaManager.SetPort(6, address))
+                if (!int.TryParse(txt_MDIO_PortAddress.Text, System.Globalization.NumberStyles.HexNumber, null, out address) || !msaManager.SetPort(6, address))
                 {
                     txt_MDIO_PortAddress.Background = Brushes.Red;
                 }
