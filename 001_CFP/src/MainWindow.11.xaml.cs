@@ -438,8 +438,8 @@ namespace CFP
             try
             {
                 int CMP = comboBox14.SelectedIndex;
-                int CMP2 = int.Parse(textBox71.Text, System.Globalization.NumberStyles.HexNumber);
-                if (!LBConnection.SetPort(CMP, CMP2))
+                int CMP2;
+                if (!int.TryParse(textBox71.Text, System.Globalization.NumberStyles.HexNumber, null, out CMP2) || !LBConnection.SetPort(CMP, CMP2))
                 {
                     MessageBox.Show("Setting port was unsuccessful.");
                 }
@@ -447,7 +447,6 @@ namespace CFP
 
             catch
             {
-                MessageBox.Show("Setting port was unsuccessful.");
             }
         }
 
