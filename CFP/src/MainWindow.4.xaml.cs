@@ -42,7 +42,7 @@ namespace CFP
            // operand, so enableMonitor is read only once initialized is true and is indexed only
            // when it has at least one element. When any guard fails the whole body is skipped and
            // the call only sleeps at the end.
-           if (initialized && enableMonitor.Length != 0 && enableMonitor[(int)msaManager.MSAUsbInstance])
+           if (initialized && enableMonitor.Length != 0 && enableMonitor[msaManager.MSAUsbInstance])
            {
 
                // A successful Ping is the liveness test for the USB link. fwinfo is passed by
@@ -82,7 +82,7 @@ namespace CFP
                        // method fail on later calls. No further pings or register reads are
                        // attempted until something sets the flag again, and those calls only
                        // sleep.
-                       enableMonitor[(int)msaManager.MSAUsbInstance] = false;
+                       enableMonitor[msaManager.MSAUsbInstance] = false;
                        
                        // The monitor flag is cleared before Disconnect is called, so a later pass
                        // already sees monitoring switched off even if Disconnect throws or takes a
@@ -171,7 +171,7 @@ namespace CFP
                    ChangeStatus(ref elps_ModuleFound, (int)status.ok);
                    ChangeStatus(ref elps_ModuleNotFound, (int)status.disabled);
 
-                #region DCO
+                #region A-block
                 // The two checkbox flags choose the register set. With neither set, the reads
                 // whose names end in A20, A21 and A01F cover ten lanes. With only checkboxACO set,
                 // the B-block reads cover four lanes. With only checkboxDCO set, the same B-block
@@ -1145,7 +1145,7 @@ namespace CFP
 
                     }
                     #endregion
-                    #region ACO_DCO
+                    #region DCO
                     else if (checkboxDCO && !checkboxACO)
                     {
                         // DCO mode, chosen by checkboxDCO alone, reads the same B-block registers
@@ -1800,7 +1800,7 @@ namespace CFP
 
                 // GetPort reads port 1 into GLB_ALRM after whichever branch ran, so it runs in
                 // every mode, including when both checkboxes are set.
-                msaManager.cn.cfp2Wrapper.GetPort((byte)1, ref GLB_ALRM);
+                msaManager.cn.cfp2Wrapper.GetPort(1, ref GLB_ALRM);
 
                 // The global alarm light turns on when bit 5 is clear, because the test is
                 // negated. A port value of 0x20 means no alarm and 0x00 means alarm, and the other
@@ -1819,7 +1819,7 @@ namespace CFP
                     // MaxCurrent of 3, a reading of 85 gives 85 * 3 / 255 = 1.0 A. The float
                     // literal 255f makes the division floating point, so small readings are not
                     // truncated to zero.
-                    Current = (float)(Current1 * MaxCurrent / 255f);
+                    Current = Current1 * MaxCurrent / 255f;
                     // N2 formats with exactly two decimals and culture group separators, so 1.0
                     // shows as 1.00 A and 2.5098 as 2.51 A.
                     ValMeasurement(txt_Current, Current.ToString("N2") + " A");
