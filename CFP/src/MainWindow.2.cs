@@ -435,10 +435,10 @@ namespace CFP
 
             switch (status)
             {
-                case 1:
+                case CommonDefinitions.Status.OK:
                     el.Fill = Ellipse_On;
                     break;
-                case 0:
+                case CommonDefinitions.Status.NotOK:
                     el.Fill = Ellipse_Off;
                     break;
                 default:

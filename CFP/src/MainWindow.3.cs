@@ -55,18 +55,18 @@ namespace CFP
 
         private void textBox70_TextChanged(object sender, TextChangedEventArgs e)
         {
-            double index;
-            if (double.TryParse(this.textBox70.Text, out index))
-                slider1.Value = index;
+            double value;
+            if (double.TryParse(this.textBox70.Text, out value))
+                slider1.Value = value;
         }
 
         private void b_SetPWM_Click(object sender, RoutedEventArgs e)
         {
             textBox70.Text = slider1.Value.ToString();
-            int index = (int)(slider1.Value * 102.0 / 12.0);
+            int pwm = (int)(slider1.Value * 102.0 / 12.0);
 
             PauseMonitor();
-            msaManager.WriteMDIO("8401", (ushort)index);
+            msaManager.WriteMDIO("8401", (ushort)pwm);
             ResumeMonitor();
         }
 
@@ -125,26 +125,26 @@ namespace CFP
 
             // CDR Initialization 
             comboBox1.SelectedIndex = ((_cdrInit & 1));
-            comboBox2.SelectedIndex = (_cdrInit & 14) >> 1;
-            comboBox5.SelectedIndex = (_cdrInit & 224) >> 5;
-            comboBox7.SelectedIndex = (_cdrInit & 256) >> 8;
-            comboBox8.SelectedIndex = (_cdrInit & 512) >> 9;
-            comboBox9.SelectedIndex = (_cdrInit & 1024) >> 10;
-            comboBox10.SelectedIndex = (_cdrInit & 2048) >> 11;
-            comboBox11.SelectedIndex = (_cdrInit & 12288) >> 12;
-            comboBox13.SelectedIndex = (_cdrInit & 16384) >> 14;
+            comboBox2.SelectedIndex = (_cdrInit & 0xE) >> 1;
+            comboBox5.SelectedIndex = (_cdrInit & 0xE0) >> 5;
+            comboBox7.SelectedIndex = (_cdrInit & 0x100) >> 8;
+            comboBox8.SelectedIndex = (_cdrInit & 0x200) >> 9;
+            comboBox9.SelectedIndex = (_cdrInit & 0x400) >> 10;
+            comboBox10.SelectedIndex = (_cdrInit & 0x800) >> 11;
+            comboBox11.SelectedIndex = (_cdrInit & 0x3000) >> 12;
+            comboBox13.SelectedIndex = (_cdrInit & 0x4000) >> 14;
 
             // PRBS Test 
             comboBox3.SelectedIndex = _prbsTest & 1;
-            comboBox4.SelectedIndex = (_prbsTest & 14) >> 1;
-            comboBox6.SelectedIndex = (_prbsTest & 16) >> 4;
-            comboBox17.SelectedIndex = (_prbsTest & 224) >> 5;
-            comboBox19.SelectedIndex = (_prbsTest & 256) >> 8;
-            comboBox12.SelectedIndex = (_prbsTest & 512) >> 9;
-            comboBox20.SelectedIndex = (_prbsTest & 1024) >> 10;
-            comboBox21.SelectedIndex = (_prbsTest & 2048) >> 11;
-            comboBox24.SelectedIndex = (_prbsTest & 16384) >> 14;
-            comboBox16.SelectedIndex = (_prbsTest & 32768) >> 15;
+            comboBox4.SelectedIndex = (_prbsTest & 0xE) >> 1;
+            comboBox6.SelectedIndex = (_prbsTest & 0x10) >> 4;
+            comboBox17.SelectedIndex = (_prbsTest & 0xE0) >> 5;
+            comboBox19.SelectedIndex = (_prbsTest & 0x100) >> 8;
+            comboBox12.SelectedIndex = (_prbsTest & 0x200) >> 9;
+            comboBox20.SelectedIndex = (_prbsTest & 0x400) >> 10;
+            comboBox21.SelectedIndex = (_prbsTest & 0x800) >> 11;
+            comboBox24.SelectedIndex = (_prbsTest & 0x4000) >> 14;
+            comboBox16.SelectedIndex = (_prbsTest & 0x8000) >> 15;
 
             // Alarms
             checkBox17.IsChecked = (msaManager.IsBitSet16(_alarms, CFP.MSA.Ennumerations.BITS.BIT0));
@@ -159,9 +159,9 @@ namespace CFP
             checkBox26.IsChecked = (msaManager.IsBitSet16(_alarms, CFP.MSA.Ennumerations.BITS.BIT9));
 
             // Data Path Not Flags
-            comboBox27.SelectedIndex = (_notFlag & 128) >> 7;
-            comboBox28.SelectedIndex = (_notFlag & 1024) >> 10;
-            comboBox31.SelectedIndex = (_notFlag & 16384) >> 14;
+            comboBox27.SelectedIndex = (_notFlag & 0x80) >> 7;
+            comboBox28.SelectedIndex = (_notFlag & 0x400) >> 10;
+            comboBox31.SelectedIndex = (_notFlag & 0x4000) >> 14;
 
             button15_Click(sender, e);
         }
@@ -188,19 +188,19 @@ namespace CFP
                 }
                 for (int i = 384; i < 640; i++)
                 {
-                    MSABuffer[i] = msaManager.ReadMDIO(0x8000 + 1664 + i);
+                    MSABuffer[i] = msaManager.ReadMDIO(0x8000 + 0x680 + i);
                 }
                 for (int i = 640; i < 768; i++)
                 {
-                    MSABuffer[i] = msaManager.ReadMDIO(0x8000 + 1664 + 5888 + i);
+                    MSABuffer[i] = msaManager.ReadMDIO(0x8000 + 0x680 + 0x1700 + i);
                 }
                 for (int i = 768; i < 1024; i++)
                 {
-                    MSABuffer[i] = msaManager.ReadMDIO(0x8000 + 1664 + 5888 + 384 + i);
+                    MSABuffer[i] = msaManager.ReadMDIO(0x8000 + 0x680 + 0x1700 + 0x180 + i);
                 }
                 for (int i = 1024; i < 1152; i++)
                 {
-                    MSABuffer[i] = msaManager.ReadMDIO(0x8000 + 1664 + 5888 + 384 + 256 + i);
+                    MSABuffer[i] = msaManager.ReadMDIO(0x8000 + 0x680 + 0x1700 + 0x180 + 0x100 + i);
                 }
 
                 for (int i = 0; i < 640; i++)
@@ -235,20 +235,20 @@ namespace CFP
             }
             for (int i = 384; i < 640; i++)
             {
-                msaManager.WriteMDIO_WS(0x8000 + 1664 + i, byte.Parse(dgv_MemoryContent.DataGridView[1, i].Value.ToString(), System.Globalization.NumberStyles.HexNumber));
+                msaManager.WriteMDIO_WS(0x8000 + 0x680 + i, byte.Parse(dgv_MemoryContent.DataGridView[1, i].Value.ToString(), System.Globalization.NumberStyles.HexNumber));
             }
 
             for (int i = (isBypassEnabled == true ? 644 : 640); i < 768; i++)
             {
-                msaManager.WriteMDIO_WS(0x8000 + 1664 + 5888 + i, ushort.Parse(dgv_MemoryContent.DataGridView[1, i].Value.ToString(), System.Globalization.NumberStyles.HexNumber));
+                msaManager.WriteMDIO_WS(0x8000 + 0x680 + 0x1700 + i, ushort.Parse(dgv_MemoryContent.DataGridView[1, i].Value.ToString(), System.Globalization.NumberStyles.HexNumber));
             }
             for (int i = 768; i < 1024; i++)
             {
-                msaManager.WriteMDIO_WS(0x8000 + 1664 + 5888 + 384 + i, ushort.Parse(dgv_MemoryContent.DataGridView[1, i].Value.ToString(), System.Globalization.NumberStyles.HexNumber));
+                msaManager.WriteMDIO_WS(0x8000 + 0x680 + 0x1700 + 0x180 + i, ushort.Parse(dgv_MemoryContent.DataGridView[1, i].Value.ToString(), System.Globalization.NumberStyles.HexNumber));
             }
             for (int i = 1024; i < 1152; i++)
             {
-                msaManager.WriteMDIO_WS(0x8000 + 1664 + 5888 + 384 + 256 + i, ushort.Parse(dgv_MemoryContent.DataGridView[1, i].Value.ToString(), System.Globalization.NumberStyles.HexNumber));
+                msaManager.WriteMDIO_WS(0x8000 + 0x680 + 0x1700 + 0x180 + 0x100 + i, ushort.Parse(dgv_MemoryContent.DataGridView[1, i].Value.ToString(), System.Globalization.NumberStyles.HexNumber));
             }
             Thread.Sleep(100);
             ResumeMonitor();
@@ -307,15 +307,15 @@ namespace CFP
                 sr.ReadLine();
                 sr.ReadLine();
 
-                int dgSize = 0;
+                int row = 0;
                 try
                 {
                     for (int i = 0; i < 1152; i++)
                     {
                         spl = sr.ReadLine().Split(',');
 
-                        dgv_MemoryContent.DataGridView[1, dgSize].Value = spl[1].Remove(0, 2);
-                        dgSize++;
+                        dgv_MemoryContent.DataGridView[1, row].Value = spl[1].Remove(0, 2);
+                        row++;
                     }
                 }
                 finally

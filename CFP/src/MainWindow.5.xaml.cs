@@ -83,7 +83,7 @@ namespace CFP
             {
                 if (msaManager.Connect() == true)
                 {
-                    enableMonitor[(int)msaManager.MSAUsbInstance] = true;
+                    enableMonitor[msaManager.MSAUsbInstance] = true;
                     elps_connection.Fill = Brushes.LimeGreen;
                     this.btn_PauseMonitor.IsHitTestVisible = true;
                     this.btn_Initialize.Content = "Disconnect";
@@ -184,8 +184,8 @@ namespace CFP
                             try
                             {
                                 this.PauseMonitor();
-                                byte x = 0;
-                                if (!msaManager.cn.cfp2Wrapper.GetPort(4, ref x))
+                                byte portE = 0;
+                                if (!msaManager.cn.cfp2Wrapper.GetPort(4, ref portE))
                                 {
                                     MessageBox.Show("could not read port E.");
                                     this.ResumeMonitor();
@@ -194,32 +194,32 @@ namespace CFP
                                 }
 
                                 // bit00
-                                if (msaManager.IsBitSet16(x, BITS.BIT0) == true)
+                                if (msaManager.IsBitSet16(portE, BITS.BIT0) == true)
                                     checkBox34.IsChecked = true;
                                 else 
                                     checkBox34.IsChecked = false;
                                 // bit01
-                                if (msaManager.IsBitSet16(x, BITS.BIT1) == true)
+                                if (msaManager.IsBitSet16(portE, BITS.BIT1) == true)
                                     checkBox35.IsChecked = true;
                                 else
                                     checkBox35.IsChecked = false;
                                 // bit02
-                                if (msaManager.IsBitSet16(x, BITS.BIT2) == true)
+                                if (msaManager.IsBitSet16(portE, BITS.BIT2) == true)
                                     checkBox36.IsChecked = true;
                                 else
                                     checkBox36.IsChecked = false;
                                 // bit03
-                                if (msaManager.IsBitSet16(x, BITS.BIT3) == true)
+                                if (msaManager.IsBitSet16(portE, BITS.BIT3) == true)
                                     checkBox37.IsChecked = true;
                                 else
                                     checkBox37.IsChecked = false;
                                 // bit04
-                                if (msaManager.IsBitSet16(x, BITS.BIT4) == true)
+                                if (msaManager.IsBitSet16(portE, BITS.BIT4) == true)
                                     checkBox38.IsChecked = true;
                                 else
                                     checkBox38.IsChecked = false;
                                 // bit05
-                                if (msaManager.IsBitSet16(x, BITS.BIT5) == true)
+                                if (msaManager.IsBitSet16(portE, BITS.BIT5) == true)
                                     checkBox39.IsChecked = false;
                                 else
                                     checkBox39.IsChecked = true;
@@ -241,7 +241,7 @@ namespace CFP
                 {
                     this.initialized = false;
                     elps_connection.Fill = Brushes.Red;
-                    enableMonitor[(int)msaManager.MSAUsbInstance] = false;
+                    enableMonitor[msaManager.MSAUsbInstance] = false;
                     ChangeStatus(ref elps_Warning, CommonDefinitions.Status.Neutral);
                     ChangeStatus(ref elps_ModuleFound, CommonDefinitions.Status.NotOK);
                     ChangeStatus(ref elps_ModuleNotFound, CommonDefinitions.Status.NotOK);
@@ -256,7 +256,7 @@ namespace CFP
                 try
                 {
                     this.btn_PauseMonitor.IsHitTestVisible = false;
-                    enableMonitor[(int)msaManager.MSAUsbInstance] = false;
+                    enableMonitor[msaManager.MSAUsbInstance] = false;
                     elps_connection.Fill = Brushes.Red;
                     this.btn_Initialize.Content = "Initialize";
                     cb_deviceType.IsEnabled = true;
@@ -500,10 +500,10 @@ namespace CFP
             try
             {
                 this.PauseMonitor();
-                byte xxx = 0;
+                byte portE = 0;
                 CheckBox cb = new CheckBox();
                 cb = (CheckBox)sender;
-                if (!msaManager.cn.cfp2Wrapper.GetPort(4, ref xxx))
+                if (!msaManager.cn.cfp2Wrapper.GetPort(4, ref portE))
                 {
                     MessageBox.Show("could not read port E.");
                     this.ResumeMonitor();
@@ -513,44 +513,44 @@ namespace CFP
                 {
                     case "checkBox34": //bit00
                         if (checkBox34.IsChecked == true)
-                            xxx |= 0x01;
+                            portE |= 0x01;
                         else
-                            xxx &= 0xfe;
+                            portE &= 0xfe;
                         break;
                     case "checkBox35": //bit01
                         if (checkBox35.IsChecked == true)
-                            xxx |= 0x02;
+                            portE |= 0x02;
                         else
-                            xxx &= 0xfd;
+                            portE &= 0xfd;
                         break;
                     case "checkBox36": //bit02
                         if (checkBox36.IsChecked == true)
-                            xxx |= 0x04;
+                            portE |= 0x04;
                         else
-                            xxx &= 0xfb;
+                            portE &= 0xfb;
                         break;
                     case "checkBox37": //bit03
                         if (checkBox37.IsChecked == true)
-                            xxx |= 0x08;
+                            portE |= 0x08;
                         else
-                            xxx &= 0xf7;
+                            portE &= 0xf7;
                         break;
                     case "checkBox38": //bit04
                         if (checkBox38.IsChecked == true)
-                            xxx |= 0x10;
+                            portE |= 0x10;
                         else
-                            xxx &= 0xef;
+                            portE &= 0xef;
                         break;
                     case "checkBox39": //bit05
                         if (checkBox39.IsChecked == true)
-                            xxx &= 0xdf;
+                            portE &= 0xdf;
                         else
-                            xxx |= 0x20;
+                            portE |= 0x20;
                         break;
 
                 }
 
-                if (!msaManager.cn.cfp2Wrapper.SetPort(4, xxx))
+                if (!msaManager.cn.cfp2Wrapper.SetPort(4, portE))
                 {
                     MessageBox.Show("Could not Set Port.");
                     this.ResumeMonitor();
