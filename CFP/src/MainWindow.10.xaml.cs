@@ -355,9 +355,9 @@ namespace CFP
                         str = "N/A"; break;
                 }
                 ID_MediaType.Text = str;
-                str = ((float)(mdio_data[0x0B]) * 0.2).ToString() + " Gbps";
+                str = (mdio_data[0x0B] * 0.2).ToString() + " Gbps";
                 ID_MaxNetLaneBR.Text = str;
-                str = ((float)(mdio_data[0x0C]) * 0.2).ToString() + " Gbps";
+                str = (mdio_data[0x0C] * 0.2).ToString() + " Gbps";
                 ID_MaxHostLaneBR.Text = str;
                 str = (mdio_data[0x0D]).ToString() + " Km";
                 ID_MaxSMFiberLength.Text = str;
@@ -372,11 +372,11 @@ namespace CFP
                 ID_NbActiveRecFiber.Text = temp.ToString();
                 temp = mdio_data[0x12] << 8;
                 temp |= mdio_data[0x13];
-                str = ((float)temp * 0.025).ToString() + " nm";
+                str = (temp * 0.025).ToString() + " nm";
                 ID_MinWavelengthPerFiber.Text = str;
                 temp = mdio_data[0x14] << 8;
                 temp |= mdio_data[0x15];
-                str = ((float)temp * 0.025).ToString() + " nm";
+                str = (temp * 0.025).ToString() + " nm";
                 ID_MaxWavelengthPerFiber.Text = str;
                 temp = mdio_data[0x16] << 8;
                 temp |= mdio_data[0x17];
@@ -591,9 +591,9 @@ namespace CFP
                 if (temp == 0)
                     str = "Unspecified";
                 ID_CLEICode.Text = str;
-                str = ((float)mdio_data[0x68] / 10.0f).ToString("F1");
+                str = (mdio_data[0x68] / 10.0f).ToString("F1");
                 ID_MSAHW.Text = str;
-                str = ((float)mdio_data[0x69] / 10.0f).ToString("F1");
+                str = (mdio_data[0x69] / 10.0f).ToString("F1");
                 ID_MSAMI.Text = str;
                 str = mdio_data[0x6A].ToString() + "." + mdio_data[0x6B].ToString() ;
                 if ((mdio_data[0x6A] == 0) && (mdio_data[0x6B] == 0))
@@ -811,22 +811,22 @@ namespace CFP
             PauseMonitor();
             try
             {
-                ushort tempHiTempValue = (ushort)(short)(double.Parse(textBox42.Text) * 256.0);
-                ushort tempLoTempValue = (ushort)(short)(double.Parse(textBox44.Text) * 256.0);
-                ushort tempHiBiasValue = (ushort)(double.Parse(textBox43.Text) * 256.0);
-                ushort tempLoBiasValue = (ushort)(double.Parse(textBox45.Text) * 256.0);
-                msaManager.WriteMDIO("8080", (ushort)((tempHiTempValue & 0xff00) >> 8));
-                msaManager.WriteMDIO("8081", (ushort)(tempHiTempValue & 0x00ff));
-                msaManager.WriteMDIO("8410", tempHiTempValue);
-                msaManager.WriteMDIO("8082", (ushort)((tempHiBiasValue & 0xff00) >> 8));
-                msaManager.WriteMDIO("8083", (ushort)(tempHiBiasValue & 0x00ff));
-                msaManager.WriteMDIO("8411", tempHiBiasValue);
-                msaManager.WriteMDIO("8084", (ushort)((tempLoBiasValue & 0xff00) >> 8));
-                msaManager.WriteMDIO("8085", (ushort)(tempLoBiasValue & 0x00ff));
-                msaManager.WriteMDIO("8412", tempLoBiasValue);
-                msaManager.WriteMDIO("8086", (ushort)((tempLoTempValue & 0xff00) >> 8));
-                msaManager.WriteMDIO("8087", (ushort)(tempLoTempValue & 0x00ff));
-                msaManager.WriteMDIO("8413", tempLoTempValue);
+                ushort tempHiAlarmValue = (ushort)(short)(double.Parse(textBox42.Text) * 256.0);
+                ushort tempLoAlarmValue = (ushort)(short)(double.Parse(textBox44.Text) * 256.0);
+                ushort tempHiWarningValue = (ushort)(double.Parse(textBox43.Text) * 256.0);
+                ushort tempLoWarningValue = (ushort)(double.Parse(textBox45.Text) * 256.0);
+                msaManager.WriteMDIO("8080", (ushort)((tempHiAlarmValue & 0xff00) >> 8));
+                msaManager.WriteMDIO("8081", (ushort)(tempHiAlarmValue & 0x00ff));
+                msaManager.WriteMDIO("8410", tempHiAlarmValue);
+                msaManager.WriteMDIO("8082", (ushort)((tempHiWarningValue & 0xff00) >> 8));
+                msaManager.WriteMDIO("8083", (ushort)(tempHiWarningValue & 0x00ff));
+                msaManager.WriteMDIO("8411", tempHiWarningValue);
+                msaManager.WriteMDIO("8084", (ushort)((tempLoWarningValue & 0xff00) >> 8));
+                msaManager.WriteMDIO("8085", (ushort)(tempLoWarningValue & 0x00ff));
+                msaManager.WriteMDIO("8412", tempLoWarningValue);
+                msaManager.WriteMDIO("8086", (ushort)((tempLoAlarmValue & 0xff00) >> 8));
+                msaManager.WriteMDIO("8087", (ushort)(tempLoAlarmValue & 0x00ff));
+                msaManager.WriteMDIO("8413", tempLoAlarmValue);
             }
             catch
             {
@@ -893,18 +893,18 @@ namespace CFP
             PauseMonitor();
             try
             {
-                ushort tempHiTxPwrValue = (ushort)(double.Parse(textBox46.Text) * 10.0);
-                ushort tempLoTxPwrValue = (ushort)(double.Parse(textBox48.Text) * 10.0);
-                ushort tempHiRxPwrValue = (ushort)(double.Parse(textBox47.Text) * 10.0);
-                ushort tempLoRxPwrValue = (ushort)(double.Parse(textBox49.Text) * 10.0);
-                msaManager.WriteMDIO("8088", (ushort)((tempHiTxPwrValue & 0xff00) >> 8));
-                msaManager.WriteMDIO("8089", (ushort)(tempHiTxPwrValue & 0x00ff));
-                msaManager.WriteMDIO("808A", (ushort)((tempHiRxPwrValue & 0xff00) >> 8));
-                msaManager.WriteMDIO("808B", (ushort)(tempHiRxPwrValue & 0x00ff));
-                msaManager.WriteMDIO("808C", (ushort)((tempLoRxPwrValue & 0xff00) >> 8));
-                msaManager.WriteMDIO("808D", (ushort)(tempLoRxPwrValue & 0x00ff));
-                msaManager.WriteMDIO("808E", (ushort)((tempLoTxPwrValue & 0xff00) >> 8));
-                msaManager.WriteMDIO("808F", (ushort)(tempLoTxPwrValue & 0x00ff));
+                ushort vccHiAlarmValue = (ushort)(double.Parse(textBox46.Text) * 10.0);
+                ushort vccLoAlarmValue = (ushort)(double.Parse(textBox48.Text) * 10.0);
+                ushort vccHiWarningValue = (ushort)(double.Parse(textBox47.Text) * 10.0);
+                ushort vccLoWarningValue = (ushort)(double.Parse(textBox49.Text) * 10.0);
+                msaManager.WriteMDIO("8088", (ushort)((vccHiAlarmValue & 0xff00) >> 8));
+                msaManager.WriteMDIO("8089", (ushort)(vccHiAlarmValue & 0x00ff));
+                msaManager.WriteMDIO("808A", (ushort)((vccHiWarningValue & 0xff00) >> 8));
+                msaManager.WriteMDIO("808B", (ushort)(vccHiWarningValue & 0x00ff));
+                msaManager.WriteMDIO("808C", (ushort)((vccLoWarningValue & 0xff00) >> 8));
+                msaManager.WriteMDIO("808D", (ushort)(vccLoWarningValue & 0x00ff));
+                msaManager.WriteMDIO("808E", (ushort)((vccLoAlarmValue & 0xff00) >> 8));
+                msaManager.WriteMDIO("808F", (ushort)(vccLoAlarmValue & 0x00ff));
             }
             catch
             {

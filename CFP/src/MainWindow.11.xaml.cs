@@ -28,23 +28,23 @@ namespace CFP
             PauseMonitor();
             try
             {
-                UInt16 Chan1 = (UInt16)(Double.Parse(textBox50.Text) * 2000);
-                UInt16 Chan2 = (UInt16)(Double.Parse(textBox52.Text) * 2000);
-                UInt16 Chan3 = (UInt16)(Double.Parse(textBox51.Text) * 2000);
-                UInt16 Chan4 = (UInt16)(Double.Parse(textBox53.Text) * 2000);
+                UInt16 soaBiasHiAlarm = (UInt16)(Double.Parse(textBox50.Text) * 2000);
+                UInt16 soaBiasLoAlarm = (UInt16)(Double.Parse(textBox52.Text) * 2000);
+                UInt16 soaBiasHiWarning = (UInt16)(Double.Parse(textBox51.Text) * 2000);
+                UInt16 soaBiasLoWarning = (UInt16)(Double.Parse(textBox53.Text) * 2000);
 
 
-                msaManager.WriteMDIO("8090", (UInt16)((Chan1 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("8091", (UInt16)(Chan1 & 0x00FF));
+                msaManager.WriteMDIO("8090", (UInt16)((soaBiasHiAlarm & 0xFF00) >> 8));
+                msaManager.WriteMDIO("8091", (UInt16)(soaBiasHiAlarm & 0x00FF));
 
-                msaManager.WriteMDIO("8092", (UInt16)((Chan3 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("8093", (UInt16)(Chan3 & 0x00FF));
+                msaManager.WriteMDIO("8092", (UInt16)((soaBiasHiWarning & 0xFF00) >> 8));
+                msaManager.WriteMDIO("8093", (UInt16)(soaBiasHiWarning & 0x00FF));
 
-                msaManager.WriteMDIO("8094", (UInt16)((Chan4 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("8095", (UInt16)(Chan4 & 0x00FF));
+                msaManager.WriteMDIO("8094", (UInt16)((soaBiasLoWarning & 0xFF00) >> 8));
+                msaManager.WriteMDIO("8095", (UInt16)(soaBiasLoWarning & 0x00FF));
 
-                msaManager.WriteMDIO("8096", (UInt16)((Chan2 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("8097", (UInt16)(Chan2 & 0x00FF));
+                msaManager.WriteMDIO("8096", (UInt16)((soaBiasLoAlarm & 0xFF00) >> 8));
+                msaManager.WriteMDIO("8097", (UInt16)(soaBiasLoAlarm & 0x00FF));
 
             }
             catch
@@ -110,23 +110,23 @@ namespace CFP
             PauseMonitor();
             try
             {
-                UInt16 Shut1 = (UInt16)(Double.Parse(textBox54.Text) * 2000);
-                UInt16 Shut2 = (UInt16)(Double.Parse(textBox56.Text) * 2000);
-                UInt16 Shut3 = (UInt16)(Double.Parse(textBox55.Text) * 2000);
-                UInt16 Shut4 = (UInt16)(Double.Parse(textBox57.Text) * 2000);
+                UInt16 laserBiasHiAlarm = (UInt16)(Double.Parse(textBox54.Text) * 2000);
+                UInt16 laserBiasLoAlarm = (UInt16)(Double.Parse(textBox56.Text) * 2000);
+                UInt16 laserBiasHiWarning = (UInt16)(Double.Parse(textBox55.Text) * 2000);
+                UInt16 laserBiasLoWarning = (UInt16)(Double.Parse(textBox57.Text) * 2000);
 
 
-                msaManager.WriteMDIO("80A8", (UInt16)((Shut1 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80A9", (UInt16)(Shut1 & 0x00FF));
+                msaManager.WriteMDIO("80A8", (UInt16)((laserBiasHiAlarm & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80A9", (UInt16)(laserBiasHiAlarm & 0x00FF));
 
-                msaManager.WriteMDIO("80AA", (UInt16)((Shut3 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80AB", (UInt16)(Shut3 & 0x00FF));
+                msaManager.WriteMDIO("80AA", (UInt16)((laserBiasHiWarning & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80AB", (UInt16)(laserBiasHiWarning & 0x00FF));
 
-                msaManager.WriteMDIO("80AC", (UInt16)((Shut4 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80AD", (UInt16)(Shut4 & 0x00FF));
+                msaManager.WriteMDIO("80AC", (UInt16)((laserBiasLoWarning & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80AD", (UInt16)(laserBiasLoWarning & 0x00FF));
 
-                msaManager.WriteMDIO("80AE", (UInt16)((Shut2 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80AF", (UInt16)(Shut2 & 0x00FF));
+                msaManager.WriteMDIO("80AE", (UInt16)((laserBiasLoAlarm & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80AF", (UInt16)(laserBiasLoAlarm & 0x00FF));
 
             }
             catch
@@ -190,22 +190,22 @@ namespace CFP
             PauseMonitor();
             try
             {
-                UInt16 Pwr1 = (UInt16)(Double.Parse(textBox58.Text) * 10000);
-                UInt16 Pwr2 = (UInt16)(Double.Parse(textBox60.Text) * 10000);
-                UInt16 Pwr3 = (UInt16)(Double.Parse(textBox59.Text) * 10000);
-                UInt16 Pwr4 = (UInt16)(Double.Parse(textBox61.Text) * 10000);
+                UInt16 laserPwrHiAlarm = (UInt16)(Double.Parse(textBox58.Text) * 10000);
+                UInt16 laserPwrLoAlarm = (UInt16)(Double.Parse(textBox60.Text) * 10000);
+                UInt16 laserPwrHiWarning = (UInt16)(Double.Parse(textBox59.Text) * 10000);
+                UInt16 laserPwrLoWarning = (UInt16)(Double.Parse(textBox61.Text) * 10000);
 
-                msaManager.WriteMDIO("80B0", (UInt16)((Pwr1 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80B1", (UInt16)(Pwr1 & 0x00FF));
+                msaManager.WriteMDIO("80B0", (UInt16)((laserPwrHiAlarm & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80B1", (UInt16)(laserPwrHiAlarm & 0x00FF));
 
-                msaManager.WriteMDIO("80B2", (UInt16)((Pwr3 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80B3", (UInt16)(Pwr3 & 0x00FF));
+                msaManager.WriteMDIO("80B2", (UInt16)((laserPwrHiWarning & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80B3", (UInt16)(laserPwrHiWarning & 0x00FF));
 
-                msaManager.WriteMDIO("80B4", (UInt16)((Pwr4 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80B5", (UInt16)(Pwr4 & 0x00FF));
+                msaManager.WriteMDIO("80B4", (UInt16)((laserPwrLoWarning & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80B5", (UInt16)(laserPwrLoWarning & 0x00FF));
 
-                msaManager.WriteMDIO("80B6", (UInt16)((Pwr2 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80B7", (UInt16)(Pwr2 & 0x00FF));
+                msaManager.WriteMDIO("80B6", (UInt16)((laserPwrLoAlarm & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80B7", (UInt16)(laserPwrLoAlarm & 0x00FF));
             }
             catch
             {
@@ -269,23 +269,23 @@ namespace CFP
             PauseMonitor();
             try
             {
-                UInt16 Pow1 = (UInt16)(Double.Parse(textBox62.Text) * 256);
-                UInt16 Pow2 = (UInt16)(Double.Parse(textBox64.Text) * 256);
-                UInt16 Pow3 = (UInt16)(Double.Parse(textBox63.Text) * 256);
-                UInt16 Pow4 = (UInt16)(Double.Parse(textBox65.Text) * 256);
+                UInt16 laserTempHiAlarm = (UInt16)(Double.Parse(textBox62.Text) * 256);
+                UInt16 laserTempLoAlarm = (UInt16)(Double.Parse(textBox64.Text) * 256);
+                UInt16 laserTempHiWarning = (UInt16)(Double.Parse(textBox63.Text) * 256);
+                UInt16 laserTempLoWarning = (UInt16)(Double.Parse(textBox65.Text) * 256);
 
 
-                msaManager.WriteMDIO("80B8", (UInt16)((Pow1 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80B9", (UInt16)(Pow1 & 0x00FF));
+                msaManager.WriteMDIO("80B8", (UInt16)((laserTempHiAlarm & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80B9", (UInt16)(laserTempHiAlarm & 0x00FF));
 
-                msaManager.WriteMDIO("80BA", (UInt16)((Pow3 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80BB", (UInt16)(Pow3 & 0x00FF));
+                msaManager.WriteMDIO("80BA", (UInt16)((laserTempHiWarning & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80BB", (UInt16)(laserTempHiWarning & 0x00FF));
 
-                msaManager.WriteMDIO("80BC", (UInt16)((Pow4 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80BD", (UInt16)(Pow4 & 0x00FF));
+                msaManager.WriteMDIO("80BC", (UInt16)((laserTempLoWarning & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80BD", (UInt16)(laserTempLoWarning & 0x00FF));
 
-                msaManager.WriteMDIO("80BE", (UInt16)((Pow2 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80BF", (UInt16)(Pow2 & 0x00FF));
+                msaManager.WriteMDIO("80BE", (UInt16)((laserTempLoAlarm & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80BF", (UInt16)(laserTempLoAlarm & 0x00FF));
 
             }
             catch
@@ -348,22 +348,22 @@ namespace CFP
             PauseMonitor();
             try
             {
-                UInt16 BI1 = (UInt16)(Double.Parse(textBox66.Text) * 10000);
-                UInt16 BI2 = (UInt16)(Double.Parse(textBox68.Text) * 10000);
-                UInt16 BI3 = (UInt16)(Double.Parse(textBox67.Text) * 10000);
-                UInt16 BI4 = (UInt16)(Double.Parse(textBox69.Text) * 10000);
+                UInt16 rxPwrHiAlarm = (UInt16)(Double.Parse(textBox66.Text) * 10000);
+                UInt16 rxPwrLoAlarm = (UInt16)(Double.Parse(textBox68.Text) * 10000);
+                UInt16 rxPwrHiWarning = (UInt16)(Double.Parse(textBox67.Text) * 10000);
+                UInt16 rxPwrLoWarning = (UInt16)(Double.Parse(textBox69.Text) * 10000);
 
-                msaManager.WriteMDIO("80C0", (UInt16)((BI1 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80C1", (UInt16)(BI1 & 0x00FF));
+                msaManager.WriteMDIO("80C0", (UInt16)((rxPwrHiAlarm & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80C1", (UInt16)(rxPwrHiAlarm & 0x00FF));
 
-                msaManager.WriteMDIO("80C2", (UInt16)((BI3 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80C3", (UInt16)(BI3 & 0x00FF));
+                msaManager.WriteMDIO("80C2", (UInt16)((rxPwrHiWarning & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80C3", (UInt16)(rxPwrHiWarning & 0x00FF));
 
-                msaManager.WriteMDIO("80C4", (UInt16)((BI4 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80C5", (UInt16)(BI4 & 0x00FF));
+                msaManager.WriteMDIO("80C4", (UInt16)((rxPwrLoWarning & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80C5", (UInt16)(rxPwrLoWarning & 0x00FF));
 
-                msaManager.WriteMDIO("80C6", (UInt16)((BI2 & 0xFF00) >> 8));
-                msaManager.WriteMDIO("80C7", (UInt16)(BI2 & 0x00FF));
+                msaManager.WriteMDIO("80C6", (UInt16)((rxPwrLoAlarm & 0xFF00) >> 8));
+                msaManager.WriteMDIO("80C7", (UInt16)(rxPwrLoAlarm & 0x00FF));
 
 
             }
@@ -377,16 +377,16 @@ namespace CFP
         //showing the Maintenance Dialog on mouse double click
         private void label1_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
-            Maintenace x = new Maintenace();
-            x.ShowDialog();
-            x.passwordBox1.Focus();
-            if (x.passed == true)
+            Maintenace dialog = new Maintenace();
+            dialog.ShowDialog();
+            dialog.passwordBox1.Focus();
+            if (dialog.passed == true)
             {
                 tab_testing.Visibility = Visibility.Visible;
                 tab_Treshold.Visibility = Visibility.Visible;
                 groupBox33.Visibility = Visibility.Visible;
                 groupBox34.Visibility = Visibility.Visible;
-                MaxCurrent = float.Parse(x.textBox1.Text);
+                MaxCurrent = float.Parse(dialog.textBox1.Text);
             }
         }
 
@@ -428,18 +428,18 @@ namespace CFP
 
         private void button8_Click(object sender, RoutedEventArgs e)
         {
-            int CMP = comboBox14.SelectedIndex;
-            int CMP2 = LBConnection.GetPort(CMP);
-            textBox71.Text = CMP2.ToString("X2");
+            int port = comboBox14.SelectedIndex;
+            int portValue = LBConnection.GetPort(port);
+            textBox71.Text = portValue.ToString("X2");
         }
 
         private void button27_Click(object sender, RoutedEventArgs e)
         {
             try
             {
-                int CMP = comboBox14.SelectedIndex;
-                int CMP2;
-                if (!int.TryParse(textBox71.Text, System.Globalization.NumberStyles.HexNumber, null, out CMP2) || !LBConnection.SetPort(CMP, CMP2))
+                int port = comboBox14.SelectedIndex;
+                int portValue;
+                if (!int.TryParse(textBox71.Text, System.Globalization.NumberStyles.HexNumber, null, out portValue) || !LBConnection.SetPort(port, portValue))
                 {
                     MessageBox.Show("Setting port was unsuccessful.");
                 }
@@ -532,7 +532,7 @@ namespace CFP
                 this.Cursor = Cursors.Wait;
                 for (int x = 0; x < 640; x++)
                 {
-                    dgv_MemoryContent_LB.DataGridView[1, x].Value = LBConnection.EEPROM_Read1(x < 384 ? x + 32768 : 0x8000 + 1664 + x).ToString("X2");
+                    dgv_MemoryContent_LB.DataGridView[1, x].Value = LBConnection.EEPROM_Read1(x < 384 ? x + 0x8000 : 0x8000 + 1664 + x).ToString("X2");
                 }
                 for (int x = 640; x < 1152; x++)
                 {
@@ -556,7 +556,7 @@ namespace CFP
             for (int x = 0; x < 384; x++)
             {
 
-                LBConnection.EEPROM_Write1(32768 + x, byte.Parse(dgv_MemoryContent_LB.DataGridView[1, x].Value.ToString(), NumberStyles.HexNumber));
+                LBConnection.EEPROM_Write1(0x8000 + x, byte.Parse(dgv_MemoryContent_LB.DataGridView[1, x].Value.ToString(), NumberStyles.HexNumber));
 
             }
 
@@ -682,9 +682,7 @@ namespace CFP
         {
             if (LBConnection.IsConnected())
             {
-                UInt16 val = 0;
-                val = LBConnection.EEPROM_Read1(0x8400);
-                textBox79.Text = val.ToString();
+                textBox79.Text = LBConnection.EEPROM_Read1(0x8400).ToString();
             }
 
         }
@@ -750,11 +748,11 @@ namespace CFP
             VND_IO_Refresh = true;
             PauseMonitor();
             //1
-            radioButton61.IsChecked = !msaManager.IsBitSet(msaManager.GetPort(0x08), MSA.Ennumerations.BITS.BIT0);
-            radioButton62.IsChecked = msaManager.IsBitSet(msaManager.GetPort(0x08), MSA.Ennumerations.BITS.BIT0);
+            radioButton61.IsChecked = !msaManager.IsBitSet(msaManager.GetPort(MsaPort.VENDOR_IO8), MSA.Ennumerations.BITS.BIT0);
+            radioButton62.IsChecked = msaManager.IsBitSet(msaManager.GetPort(MsaPort.VENDOR_IO8), MSA.Ennumerations.BITS.BIT0);
 
             //2
-            temp_VND_IO_port = (byte)msaManager.GetPort(0x07);
+            temp_VND_IO_port = (byte)msaManager.GetPort(MsaPort.VENDOR_IO7);
 
             ResumeMonitor();
 
@@ -792,9 +790,9 @@ namespace CFP
             if (!VND_IO_Refresh)
             {
                 PauseMonitor();
-                temp_VND_IO_port = (byte)msaManager.GetPort(0x07);
+                temp_VND_IO_port = (byte)msaManager.GetPort(MsaPort.VENDOR_IO7);
                 temp_VND_IO_port &= 0xFE;
-                msaManager.SetPort(0x07, temp_VND_IO_port);
+                msaManager.SetPort(MsaPort.VENDOR_IO7, temp_VND_IO_port);
                 ResumeMonitor();
             }
         }
@@ -804,9 +802,9 @@ namespace CFP
             if (!VND_IO_Refresh)
             {
                 PauseMonitor();
-                temp_VND_IO_port = (byte)msaManager.GetPort(0x07);
+                temp_VND_IO_port = (byte)msaManager.GetPort(MsaPort.VENDOR_IO7);
                 temp_VND_IO_port |= 0x01;
-                msaManager.SetPort(0x07, temp_VND_IO_port);
+                msaManager.SetPort(MsaPort.VENDOR_IO7, temp_VND_IO_port);
                 ResumeMonitor();
             }
         }
@@ -816,9 +814,9 @@ namespace CFP
             if (!VND_IO_Refresh)
             {
                 PauseMonitor();
-                temp_VND_IO_port = (byte)msaManager.GetPort(0x07);
+                temp_VND_IO_port = (byte)msaManager.GetPort(MsaPort.VENDOR_IO7);
                 temp_VND_IO_port &= 0xFD;
-                msaManager.SetPort(0x07, temp_VND_IO_port);
+                msaManager.SetPort(MsaPort.VENDOR_IO7, temp_VND_IO_port);
                 ResumeMonitor();
             }
         }
@@ -828,9 +826,9 @@ namespace CFP
             if (!VND_IO_Refresh)
             {
                 PauseMonitor();
-                temp_VND_IO_port = (byte)msaManager.GetPort(0x07);
+                temp_VND_IO_port = (byte)msaManager.GetPort(MsaPort.VENDOR_IO7);
                 temp_VND_IO_port |= 0x02;
-                msaManager.SetPort(0x07, temp_VND_IO_port);
+                msaManager.SetPort(MsaPort.VENDOR_IO7, temp_VND_IO_port);
                 ResumeMonitor();
             }
         }
@@ -840,9 +838,9 @@ namespace CFP
             if (!VND_IO_Refresh)
             {
                 PauseMonitor();
-                temp_VND_IO_port = (byte)msaManager.GetPort(0x07);
+                temp_VND_IO_port = (byte)msaManager.GetPort(MsaPort.VENDOR_IO7);
                 temp_VND_IO_port &= 0xFB;
-                msaManager.SetPort(0x07, temp_VND_IO_port);
+                msaManager.SetPort(MsaPort.VENDOR_IO7, temp_VND_IO_port);
                 ResumeMonitor();
             }
         }
@@ -852,9 +850,9 @@ namespace CFP
             if (!VND_IO_Refresh)
             {
                 PauseMonitor();
-                temp_VND_IO_port = (byte)msaManager.GetPort(0x07);
+                temp_VND_IO_port = (byte)msaManager.GetPort(MsaPort.VENDOR_IO7);
                 temp_VND_IO_port |= 0x04;
-                msaManager.SetPort(0x07, temp_VND_IO_port);
+                msaManager.SetPort(MsaPort.VENDOR_IO7, temp_VND_IO_port);
                 ResumeMonitor();
             }
         }
@@ -864,9 +862,9 @@ namespace CFP
             if (!VND_IO_Refresh)
             {
                 PauseMonitor();
-                temp_VND_IO_port = (byte)msaManager.GetPort(0x07);
+                temp_VND_IO_port = (byte)msaManager.GetPort(MsaPort.VENDOR_IO7);
                 temp_VND_IO_port &= 0xF7;
-                msaManager.SetPort(0x07, temp_VND_IO_port);
+                msaManager.SetPort(MsaPort.VENDOR_IO7, temp_VND_IO_port);
                 ResumeMonitor();
             }
         }
@@ -876,9 +874,9 @@ namespace CFP
             if (!VND_IO_Refresh)
             {
                 PauseMonitor();
-                temp_VND_IO_port = (byte)msaManager.GetPort(0x07);
+                temp_VND_IO_port = (byte)msaManager.GetPort(MsaPort.VENDOR_IO7);
                 temp_VND_IO_port |= 0x08;
-                msaManager.SetPort(0x07, temp_VND_IO_port);
+                msaManager.SetPort(MsaPort.VENDOR_IO7, temp_VND_IO_port);
                 ResumeMonitor();
             }
         }
@@ -888,9 +886,9 @@ namespace CFP
             if (!VND_IO_Refresh)
             {
                 PauseMonitor();
-                temp_VND_IO_port = (byte)msaManager.GetPort(0x07);
+                temp_VND_IO_port = (byte)msaManager.GetPort(MsaPort.VENDOR_IO7);
                 temp_VND_IO_port &= 0xEF;
-                msaManager.SetPort(0x07, temp_VND_IO_port);
+                msaManager.SetPort(MsaPort.VENDOR_IO7, temp_VND_IO_port);
                 ResumeMonitor();
             }
         }
@@ -900,9 +898,9 @@ namespace CFP
             if (!VND_IO_Refresh)
             {
                 PauseMonitor();
-                temp_VND_IO_port = (byte)msaManager.GetPort(0x07);
+                temp_VND_IO_port = (byte)msaManager.GetPort(MsaPort.VENDOR_IO7);
                 temp_VND_IO_port |= 0x10;
-                msaManager.SetPort(0x07, temp_VND_IO_port);
+                msaManager.SetPort(MsaPort.VENDOR_IO7, temp_VND_IO_port);
                 ResumeMonitor();
             }
         }
@@ -912,9 +910,9 @@ namespace CFP
             if (!VND_IO_Refresh)
             {
                 PauseMonitor();
-                temp_VND_IO_port = (byte)msaManager.GetPort(0x07);
+                temp_VND_IO_port = (byte)msaManager.GetPort(MsaPort.VENDOR_IO7);
                 temp_VND_IO_port &= 0xDF;
-                msaManager.SetPort(0x07, temp_VND_IO_port);
+                msaManager.SetPort(MsaPort.VENDOR_IO7, temp_VND_IO_port);
                 ResumeMonitor();
             }
         }
@@ -924,9 +922,9 @@ namespace CFP
             if (!VND_IO_Refresh)
             {
                 PauseMonitor();
-                temp_VND_IO_port = (byte)msaManager.GetPort(0x07);
+                temp_VND_IO_port = (byte)msaManager.GetPort(MsaPort.VENDOR_IO7);
                 temp_VND_IO_port |= 0x20;
-                msaManager.SetPort(0x07, temp_VND_IO_port);
+                msaManager.SetPort(MsaPort.VENDOR_IO7, temp_VND_IO_port);
                 ResumeMonitor();
             }
         }

@@ -118,10 +118,10 @@ namespace CFP
         {
             PauseMonitor();
             msaManager.WriteMDIO("807F", (ushort)GlbChecksum);
-            msaManager.WriteMDIO("8401", (ushort)0);
-            msaManager.WriteMDIO("8180", (ushort)0);
+            msaManager.WriteMDIO("8401", 0);
+            msaManager.WriteMDIO("8180", 0);
 
-            msaManager.WriteMDIO("8402", (ushort)0x50);
+            msaManager.WriteMDIO("8402", 0x50);
             ResumeMonitor();
 
             this.button41.IsEnabled = false;
