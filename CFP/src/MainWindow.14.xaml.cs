@@ -10,7 +10,7 @@ namespace CFP
     public partial class MainWindow : Window
     {
 
-        #region Register Parsing
+        #region Interrupt Masks ACO
 
         private void checkBox125_Click(object sender, RoutedEventArgs e)
         {

@@ -810,9 +810,9 @@ namespace CFP
 
         private void textBox84_TextChanged(object sender, TextChangedEventArgs e)
         {
-            double dec;
-            if (double.TryParse(textBox84.Text, out dec))
-                slider36.Value = dec;
+            double value;
+            if (double.TryParse(textBox84.Text, out value))
+                slider36.Value = value;
         }
 
         private void slider36_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)

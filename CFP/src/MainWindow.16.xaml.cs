@@ -21,9 +21,9 @@ namespace CFP
     /// </summary>
     public partial class MainWindow : Window
     {
-        #region ModuleState4
+        #region Controls ACO
 
-        #region MISCCONTROL0
+        #region B014
         //Rx_MCLK
         private void comboBox47_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
@@ -68,63 +68,63 @@ namespace CFP
         {
 
             PauseMonitor();
-            int byte_b010 = msaManager.ReadMDIO("B010");
-            int byte_b011 = msaManager.ReadMDIO("B011");
-            int byte_b012 = msaManager.ReadMDIO("B012");
-            int byte_b013 = msaManager.ReadMDIO("B013");
-            int byte_b014 = msaManager.ReadMDIO("B014");
+            int regB010 = msaManager.ReadMDIO("B010");
+            int regB011 = msaManager.ReadMDIO("B011");
+            int regB012 = msaManager.ReadMDIO("B012");
+            int regB013 = msaManager.ReadMDIO("B013");
+            int regB014 = msaManager.ReadMDIO("B014");
             ResumeMonitor();
 
 
-            #region MSA IU Monitoring
-            checkBox181.IsChecked = msaManager.IsBitSet16(byte_b010, Ennumerations.BITS.BIT15);
-            checkBox182.IsChecked = msaManager.IsBitSet16(byte_b010, Ennumerations.BITS.BIT14);
-            checkBox183.IsChecked = msaManager.IsBitSet16(byte_b010, Ennumerations.BITS.BIT13);
-            checkBox194.IsChecked = msaManager.IsBitSet16(byte_b010, Ennumerations.BITS.BIT12);
-            checkBox193.IsChecked = msaManager.IsBitSet16(byte_b010, Ennumerations.BITS.BIT11);
-            checkBox184.IsChecked = msaManager.IsBitSet16(byte_b010, Ennumerations.BITS.BIT10);
-            checkBox195.IsChecked = msaManager.IsBitSet16(byte_b010, Ennumerations.BITS.BIT9);
+            #region B010-B014
+            checkBox181.IsChecked = msaManager.IsBitSet16(regB010, Ennumerations.BITS.BIT15);
+            checkBox182.IsChecked = msaManager.IsBitSet16(regB010, Ennumerations.BITS.BIT14);
+            checkBox183.IsChecked = msaManager.IsBitSet16(regB010, Ennumerations.BITS.BIT13);
+            checkBox194.IsChecked = msaManager.IsBitSet16(regB010, Ennumerations.BITS.BIT12);
+            checkBox193.IsChecked = msaManager.IsBitSet16(regB010, Ennumerations.BITS.BIT11);
+            checkBox184.IsChecked = msaManager.IsBitSet16(regB010, Ennumerations.BITS.BIT10);
+            checkBox195.IsChecked = msaManager.IsBitSet16(regB010, Ennumerations.BITS.BIT9);
 
-            comboBox15.SelectedIndex = byte_b011 & (int)0x0001;
-            comboBox18.SelectedIndex = (byte_b011 & (int)0x000E) >> 1;
-            comboBox23.SelectedIndex = (byte_b011 & (int)0x00E0) >> 5;
-            comboBox26.SelectedIndex = (byte_b011 & (int)0x0100) >> 8;
-            comboBox30.SelectedIndex = (byte_b011 & (int)0x0200) >> 9;
-            comboBox32.SelectedIndex = (byte_b011 & (int)0x0400) >> 10;
-            comboBox33.SelectedIndex = (byte_b011 & (int)0x0800) >> 11;
-            comboBox34.SelectedIndex = (byte_b011 & (int)0x3000) >> 12;
-            comboBox35.SelectedIndex = (byte_b011 & (int)0x4000) >> 14;
+            comboBox15.SelectedIndex = regB011 & 0x0001;
+            comboBox18.SelectedIndex = (regB011 & 0x000E) >> 1;
+            comboBox23.SelectedIndex = (regB011 & 0x00E0) >> 5;
+            comboBox26.SelectedIndex = (regB011 & 0x0100) >> 8;
+            comboBox30.SelectedIndex = (regB011 & 0x0200) >> 9;
+            comboBox32.SelectedIndex = (regB011 & 0x0400) >> 10;
+            comboBox33.SelectedIndex = (regB011 & 0x0800) >> 11;
+            comboBox34.SelectedIndex = (regB011 & 0x3000) >> 12;
+            comboBox35.SelectedIndex = (regB011 & 0x4000) >> 14;
 
-            comboBox43.SelectedIndex = (byte_b012 & (int)0x0001);
-            comboBox18c.SelectedIndex = (byte_b012 & (int)0x000E) >> 1;
-            comboBox45.SelectedIndex = (byte_b012 & (int)0x0010) >> 4;
-            comboBox37.SelectedIndex = (byte_b012 & (int)0x00E0) >> 5;
-            comboBox38.SelectedIndex = (byte_b012 & (int)0x0100) >> 8;
-            comboBox46.SelectedIndex = (byte_b012 & (int)0x0200) >> 9;
-            comboBox39.SelectedIndex = (byte_b012 & (int)0x0400) >> 10;
-            comboBox40.SelectedIndex = (byte_b012 & (int)0x0800) >> 11;
-            comboBox34c.SelectedIndex = (byte_b012 & (int)0x3000) >> 12;
-            comboBox42.SelectedIndex = (byte_b012 & (int)0x4000) >> 14;
-            comboBox36.SelectedIndex = (byte_b012 & (int)0x8000) >> 15;
+            comboBox43.SelectedIndex = (regB012 & 0x0001);
+            comboBox18c.SelectedIndex = (regB012 & 0x000E) >> 1;
+            comboBox45.SelectedIndex = (regB012 & 0x0010) >> 4;
+            comboBox37.SelectedIndex = (regB012 & 0x00E0) >> 5;
+            comboBox38.SelectedIndex = (regB012 & 0x0100) >> 8;
+            comboBox46.SelectedIndex = (regB012 & 0x0200) >> 9;
+            comboBox39.SelectedIndex = (regB012 & 0x0400) >> 10;
+            comboBox40.SelectedIndex = (regB012 & 0x0800) >> 11;
+            comboBox34c.SelectedIndex = (regB012 & 0x3000) >> 12;
+            comboBox42.SelectedIndex = (regB012 & 0x4000) >> 14;
+            comboBox36.SelectedIndex = (regB012 & 0x8000) >> 15;
 
-            checkBox171.IsChecked = msaManager.IsBitSet16(byte_b013, Ennumerations.BITS.BIT0);
-            checkBox172.IsChecked = msaManager.IsBitSet16(byte_b013, Ennumerations.BITS.BIT1);
-            checkBox173.IsChecked = msaManager.IsBitSet16(byte_b013, Ennumerations.BITS.BIT2);
-            checkBox174.IsChecked = msaManager.IsBitSet16(byte_b013, Ennumerations.BITS.BIT3);
+            checkBox171.IsChecked = msaManager.IsBitSet16(regB013, Ennumerations.BITS.BIT0);
+            checkBox172.IsChecked = msaManager.IsBitSet16(regB013, Ennumerations.BITS.BIT1);
+            checkBox173.IsChecked = msaManager.IsBitSet16(regB013, Ennumerations.BITS.BIT2);
+            checkBox174.IsChecked = msaManager.IsBitSet16(regB013, Ennumerations.BITS.BIT3);
             if (checkbox_DCO.IsChecked == true)
             {
-                checkBox174_Copy.IsChecked = msaManager.IsBitSet16(byte_b013, Ennumerations.BITS.BIT4);
-                checkBox174_Copy1.IsChecked = msaManager.IsBitSet16(byte_b013, Ennumerations.BITS.BIT5);
-                checkBox174_Copy2.IsChecked = msaManager.IsBitSet16(byte_b013, Ennumerations.BITS.BIT6);
-                checkBox174_Copy3.IsChecked = msaManager.IsBitSet16(byte_b013, Ennumerations.BITS.BIT7);
+                checkBox174_Copy.IsChecked = msaManager.IsBitSet16(regB013, Ennumerations.BITS.BIT4);
+                checkBox174_Copy1.IsChecked = msaManager.IsBitSet16(regB013, Ennumerations.BITS.BIT5);
+                checkBox174_Copy2.IsChecked = msaManager.IsBitSet16(regB013, Ennumerations.BITS.BIT6);
+                checkBox174_Copy3.IsChecked = msaManager.IsBitSet16(regB013, Ennumerations.BITS.BIT7);
             }
 
             // Control
-            comboBox345.SelectedIndex = (byte_b014 & (int)0x0060) >> 5;
-            comboBox49.SelectedIndex = (byte_b014 & (int)0x0080) >> 7;
-            comboBox47.SelectedIndex = (byte_b014 & (int)0x0400) >> 10;
-            comboBox344.SelectedIndex = (byte_b014 & (int)0x3000) >> 12;
-            comboBox48.SelectedIndex = (byte_b014 & (int)0x4000) >> 14;
+            comboBox345.SelectedIndex = (regB014 & 0x0060) >> 5;
+            comboBox49.SelectedIndex = (regB014 & 0x0080) >> 7;
+            comboBox47.SelectedIndex = (regB014 & 0x0400) >> 10;
+            comboBox344.SelectedIndex = (regB014 & 0x3000) >> 12;
+            comboBox48.SelectedIndex = (regB014 & 0x4000) >> 14;
     
             #endregion
 
@@ -325,7 +325,7 @@ namespace CFP
         // Save to Hard Drive
         private void b_SaveMSA1_Click(object sender, RoutedEventArgs e)
         {
-            string str;
+            string line;
 
             PauseMonitor();
 
@@ -350,12 +350,12 @@ namespace CFP
             for (int i = 0; i < 3584; ++i)
             {
 
-                str = dgv_MemoryContent_ACO.DataGridView[0, i].Value.ToString() + ",0x"
+                line = dgv_MemoryContent_ACO.DataGridView[0, i].Value.ToString() + ",0x"
                                                                         + dgv_MemoryContent_ACO.DataGridView[1, i].Value.ToString() + ","
                                                                         + dgv_MemoryContent_ACO.DataGridView[2, i].Value.ToString() + ","
                                                                         + dgv_MemoryContent_ACO.DataGridView[3, i].Value.ToString() + ","
                                                                         + dgv_MemoryContent_ACO.DataGridView[4, i].Value.ToString();
-                sGrid.WriteLine(str.Replace('\n', ' ').Replace('\r', ' '));
+                sGrid.WriteLine(line.Replace('\n', ' ').Replace('\r', ' '));
             }
 
             sGrid.Flush();
@@ -598,7 +598,7 @@ namespace CFP
             cb_usb.Items.Clear();
 
             // populate the combo box so that the user can use it accordinly
-            for (int pos = 0; pos < (Int64)deviceCount; pos++)
+            for (int pos = 0; pos < deviceCount; pos++)
             {
                 cb_usb.Items.Add(devices.ElementAt(pos).Key);
             }

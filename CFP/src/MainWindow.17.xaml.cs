@@ -28,23 +28,23 @@ namespace CFP
             try{
                 if ( this.IsLoaded && tab_testing.IsSelected ) {
                     PauseMonitor();
-                    byte iTemp = 0;
-                    if ( !msaManager.cn.cfp2Wrapper.GetPort( (byte)4, ref iTemp ) ) {
+                    byte controlPins = 0;
+                    if ( !msaManager.cn.cfp2Wrapper.GetPort( 4, ref controlPins ) ) {
                         MessageBox.Show( "could not read port E." );
                         ResumeMonitor();
                         return;
                     }
-                    if ( msaManager.IsBitSet( iTemp, Ennumerations.BITS.BIT3 ) )
+                    if ( msaManager.IsBitSet( controlPins, Ennumerations.BITS.BIT3 ) )
                         checkBox37.IsChecked = true;
                     else
                         checkBox37.IsChecked = false;
 
-                    if ( msaManager.IsBitSet( iTemp, Ennumerations.BITS.BIT4 ) )
+                    if ( msaManager.IsBitSet( controlPins, Ennumerations.BITS.BIT4 ) )
                         checkBox38.IsChecked = true;
                     else
                         checkBox38.IsChecked = false;
 
-                    if ( msaManager.IsBitSet( iTemp, Ennumerations.BITS.BIT5 ) )
+                    if ( msaManager.IsBitSet( controlPins, Ennumerations.BITS.BIT5 ) )
                         checkBox39.IsChecked = false;
                     else
                         checkBox39.IsChecked = true;
@@ -67,12 +67,12 @@ namespace CFP
             {
                 return;
             }
-            Dictionary<ushort, byte> temp = Wrapper.EnumerateDevices((DEVICETYPE)cb_deviceType.SelectedIndex);
-            deviceCount = (uint)temp.Count();
+            Dictionary<ushort, byte> devices = Wrapper.EnumerateDevices((DEVICETYPE)cb_deviceType.SelectedIndex);
+            deviceCount = (uint)devices.Count();
             cb_usb.Items.Clear();
             for (int i = 0; i < deviceCount; i++)
             {
-                cb_usb.Items.Add(temp.ElementAt(i).Key);
+                cb_usb.Items.Add(devices.ElementAt(i).Key);
             }
             if (deviceCount > 0)
             {
