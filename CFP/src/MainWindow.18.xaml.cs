@@ -15,7 +15,7 @@ namespace CFP
     /// </summary>
     public partial class MainWindow : Window
     {
-        #region Control Registers
+        #region Interrupt Masks DCO
 
         private void checkBox83d_Click(object sender, RoutedEventArgs e)
         {
