@@ -204,12 +204,12 @@ namespace CFP
         {
             switch (cb_deviceType.SelectedIndex)
             {
-                case (0):
+                case (int)DEVICETYPE.ML_CFP2:
                     checkbox_ACO.Visibility = Visibility.Visible;
                     checkbox_DCO.Visibility = Visibility.Visible;
                     checkbox_DCO.IsHitTestVisible = true;
                     break;
-                case (1):
+                case (int)DEVICETYPE.ML_CFP2_FTDI:
                     checkbox_ACO.Visibility = Visibility.Hidden;
                     checkbox_DCO.Visibility = Visibility.Visible;
                     checkbox_DCO.IsChecked = true;

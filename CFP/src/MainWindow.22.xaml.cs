@@ -58,21 +58,21 @@ namespace CFP
             TextBox tb = sender as TextBox;
             if (tb != null)
             {
-                string initialText = (tb as TextBox).Text;
-                if (!string.IsNullOrEmpty((sender as TextBox).SelectedText))
+                string initialText = tb.Text;
+                if (!string.IsNullOrEmpty(tb.SelectedText))
                 {
-                    (sender as TextBox).Text = String.Empty;
+                    tb.Text = String.Empty;
                 }
                 if (e.DataObject.GetDataPresent(typeof(String)))
                 {
                     String stringToPaste = (String)e.DataObject.GetData(typeof(String));
                     Regex regex = new Regex("^([a-fA-F0-9]{2})$");
-                    if (regex.IsMatch(stringToPaste) == true && (sender as TextBox).Text.Length == 0)
+                    if (regex.IsMatch(stringToPaste) == true && tb.Text.Length == 0)
                     {
                         return;
                     }
                 }
-                (sender as TextBox).Text = initialText;//if the clipboard content cannot be pasted send initial text back to the text box
+                tb.Text = initialText;//if the clipboard content cannot be pasted send initial text back to the text box
             }
             e.CancelCommand();
         }
