@@ -25,8 +25,8 @@ namespace Tests
             Assert.True(msa.IsBitSet16(0x8001, BITS.BIT0));
             Assert.False(msa.IsBitSet16(0x8001, BITS.BIT1));
             // a port value of 0x20 means no global alarm
-            Assert.True(msa.IsBitSet((byte)0x20, BITS.BIT5));
-            Assert.False(msa.IsBitSet((byte)0x20, BITS.BIT4));
+            Assert.True(msa.IsBitSet(0x20, BITS.BIT5));
+            Assert.False(msa.IsBitSet(0x20, BITS.BIT4));
         }
 
         [Fact]

@@ -29,7 +29,7 @@ namespace CFP.CFPConnection
 
         public ListBox lb_MainWindow;
 
-        byte tempValue = 0xa0;
+        byte portValue = 0xa0;
         byte[] ReadBuff = new byte[32];
        
 
@@ -110,9 +110,9 @@ namespace CFP.CFPConnection
         /// </summary>
         public int GetPort(int port)
         {
-            if (IsConnected() && (cfp2Wrapper.GetPort((byte)port, ref tempValue)))
+            if (IsConnected() && (cfp2Wrapper.GetPort((byte)port, ref portValue)))
             {
-                return tempValue;
+                return portValue;
             }
             else
             {

@@ -8,7 +8,7 @@ namespace CFP.CFPConnection
     public class LB_ConnectionManager
     {
         public LBWrapper LBWrapper;
-        byte tempValue = 0;
+        byte portValue = 0;
         public LB_ConnectionManager(ushort instance=0)
         {
             LBWrapper = new LBWrapper(instance);
@@ -39,8 +39,8 @@ namespace CFP.CFPConnection
         }
         public int GetPort(int port)
         {
-            if (LBWrapper.GetPort((byte)port, ref tempValue) == MPResult.MPUSB_SUCCESS && IsConnected())
-                return tempValue;
+            if (LBWrapper.GetPort((byte)port, ref portValue) == MPResult.MPUSB_SUCCESS && IsConnected())
+                return portValue;
             return -1;
         }
         public bool EEPROM_Write(ushort Address, ushort Data)

@@ -12,7 +12,7 @@ namespace CFP.CFPWrapper
         public bool[] isConnected;
         private static bool printAPIMessage = true;
         private string apiMsg;
-        private uint devicesChange = 0;
+        private uint lastDeviceCount = 0;
 
         public bool PrintAPIMessage
         {
@@ -149,13 +149,13 @@ namespace CFP.CFPWrapper
         {
             try
             {
-                uint deviceConn = apiGetDeviceCount();
-                if (deviceConn != this.devicesChange)
+                uint deviceCount = apiGetDeviceCount();
+                if (deviceCount != this.lastDeviceCount)
                 {
-                    Array.Resize(ref this.isConnected, (int)deviceConn);
-                    this.devicesChange = deviceConn;
+                    Array.Resize(ref this.isConnected, (int)deviceCount);
+                    this.lastDeviceCount = deviceCount;
                 }
-                return deviceConn;
+                return deviceCount;
             }
             catch (Exception)
             {
