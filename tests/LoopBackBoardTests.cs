@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The loop-back board's calls, through LB_ConnectionManager and the stub board.
+    // The loop-back board, through LB_ConnectionManager and the stand-in board.
     public class LoopBackBoardTests
     {
         private static LB_ConnectionManager ConnectedBoard()

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using CFP2APISharp;
 using Xunit;
 
-// The stub board is one shared device: tests run one at a time.
+// The stand-in board is one shared device: tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
