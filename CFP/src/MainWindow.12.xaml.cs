@@ -384,7 +384,7 @@ namespace CFP
 
             if (checkboxDCO == true)
             {
-                chkBox_latch1_Click(sender, e);
+                chkBox_latchDCO_Click(sender, e);
             }
         }
     }

@@ -11,13 +11,13 @@ namespace CFP
     {
         private void btn_showResults_Click(object sender, RoutedEventArgs e)
         {
-            if (msaManager.ReadModuleHW_GeneralStatusB023(ref modACO))
+            if (msaManager.ReadModuleHW_GeneralStatusB023(ref modGeneralStatus))
             {
-                FlagAsserted(ref elps_HWinterlock, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT13));
-                FlagAsserted(ref elps_lossOfRefClk, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT10));
-                FlagAsserted(ref elps_txlosf, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT7));
-                FlagAsserted(ref elps_rxlos, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT5));
-                FlagAsserted(ref elps_hipwron, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT1));
+                FlagAsserted(ref elps_HWinterlock, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT13));
+                FlagAsserted(ref elps_lossOfRefClk, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT10));
+                FlagAsserted(ref elps_txlosf, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT7));
+                FlagAsserted(ref elps_rxlos, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT5));
+                FlagAsserted(ref elps_hipwron, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT1));
             }
 
             if (msaManager.ReadModuleFaultStatusB024(ref Mod_FaultStatus))
@@ -217,7 +217,7 @@ namespace CFP
 
             if (checkbox_DCO.IsChecked == true)
             {
-                btn_showResults1_Click(sender, e);
+                btn_showResultsDCO_Click(sender, e);
             }
 
             timeNow = DateTime.Now;

@@ -855,7 +855,7 @@ namespace CFP
             if (initialized)
             {
                 PauseMonitor();
-                msaManager.RX_PRBS_B014("B014", comboBox345.SelectedIndex);
+                msaManager.RX_PRBS("B014", comboBox345.SelectedIndex);
                 ResumeMonitor();
             }
         }

@@ -19,7 +19,7 @@ namespace CFP
     /// </summary>
     public partial class MainWindow : Window
     {
-        private void chkBox_latch1_Click(object sender, RoutedEventArgs e)
+        private void chkBox_latchDCO_Click(object sender, RoutedEventArgs e)
         {
             if (chkBox_latch.IsChecked == true)
             {

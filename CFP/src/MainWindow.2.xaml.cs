@@ -385,7 +385,7 @@ namespace CFP
             dgv_MemoryContent.DataGridView.CellValueChanged += new WinForms.DataGridViewCellEventHandler(this.DataGridView_CellValueChanged);
             dgv_MemoryContent_ACO.DataGridView.CellValueChanged += new WinForms.DataGridViewCellEventHandler(this.DataGridView_CellValueChangedACO);
             dgv_MemoryContent_LB.DataGridView.CellValueChanged += new WinForms.DataGridViewCellEventHandler(this.DataGridView_CellValueChanged_LB);
-            initialized2 = true;
+            windowInitialized = true;
         }
 
 

@@ -20,7 +20,7 @@ namespace CFP
     /// </summary>
     public partial class MainWindow : Window
     {
-        private void btn_showResults1_Click(object sender, RoutedEventArgs e)
+        private void btn_showResultsDCO_Click(object sender, RoutedEventArgs e)
         {
             if (msaManager.ReadNetworkLaneFaultStatusRegistersB1D(ref NetwrokFaultStatus))
             {

@@ -756,82 +756,82 @@ namespace CFP
 
                         }
 
-                        // B33TxLsrOutPwr fills doublearg with values shown unscaled in dBm, so
-                        // -2.5 shows as -2.5 dBm. doublearg is reused by the B35 and B390 reads
+                        // B33TxLsrOutPwr fills lanePowers with values shown unscaled in dBm, so
+                        // -2.5 shows as -2.5 dBm. lanePowers is reused by the B35 and B390 reads
                         // below, so these four boxes must be written before those reads overwrite
                         // it.
-                        if(msaManager.B33TxLsrOutPwr(ref doublearg))
+                        if(msaManager.B33TxLsrOutPwr(ref lanePowers))
                         {
-                            ValMeasurement(tbox_txpwr0, doublearg[0].ToString() + " dBm");
-                            ValMeasurement(tbox_txpwr1, doublearg[1].ToString() + " dBm");
-                            ValMeasurement(tbox_txpwr2, doublearg[2].ToString() + " dBm");
-                            ValMeasurement(tbox_txpwr3, doublearg[3].ToString() + " dBm");
+                            ValMeasurement(tbox_txpwr0, lanePowers[0].ToString() + " dBm");
+                            ValMeasurement(tbox_txpwr1, lanePowers[1].ToString() + " dBm");
+                            ValMeasurement(tbox_txpwr2, lanePowers[2].ToString() + " dBm");
+                            ValMeasurement(tbox_txpwr3, lanePowers[3].ToString() + " dBm");
                         }
 
-                        // B34TxLaserTemp fills intarg, which the B36, B37 and B38 reads below also
+                        // B34TxLaserTemp fills laneValues, which the B36, B37 and B38 reads below also
                         // use. These temperatures are shown unscaled in C.
-                        if (msaManager.B34TxLaserTemp(ref intarg))
+                        if (msaManager.B34TxLaserTemp(ref laneValues))
                         {
-                            ValMeasurement(tbox_lt0, intarg[0].ToString() + " C");
-                            ValMeasurement(tbox_lt1, intarg[1].ToString() + " C");
-                            ValMeasurement(tbox_lt2, intarg[2].ToString() + " C");
-                            ValMeasurement(tbox_lt3, intarg[3].ToString() + " C");
+                            ValMeasurement(tbox_lt0, laneValues[0].ToString() + " C");
+                            ValMeasurement(tbox_lt1, laneValues[1].ToString() + " C");
+                            ValMeasurement(tbox_lt2, laneValues[2].ToString() + " C");
+                            ValMeasurement(tbox_lt3, laneValues[3].ToString() + " C");
                         }
 
-                        // B35RxInputPower refills doublearg after the dBm values above are already
+                        // B35RxInputPower refills lanePowers after the dBm values above are already
                         // on screen. Its values are divided by 1000 and labelled mW, the same
                         // thousandths scale as the A-block input power.
-                        if(msaManager.B35RxInputPower(ref doublearg))
+                        if(msaManager.B35RxInputPower(ref lanePowers))
                         {
-                            ValMeasurement(tbox_rxpwr0, (doublearg[0] / 1000).ToString() + " mW");
-                            ValMeasurement(tbox_rxpwr1, (doublearg[1] / 1000).ToString() + " mW");
-                            ValMeasurement(tbox_rxpwr2, (doublearg[2] / 1000).ToString() + " mW");
-                            ValMeasurement(tbox_rxpwr3, (doublearg[3] / 1000).ToString() + " mW");
+                            ValMeasurement(tbox_rxpwr0, (lanePowers[0] / 1000).ToString() + " mW");
+                            ValMeasurement(tbox_rxpwr1, (lanePowers[1] / 1000).ToString() + " mW");
+                            ValMeasurement(tbox_rxpwr2, (lanePowers[2] / 1000).ToString() + " mW");
+                            ValMeasurement(tbox_rxpwr3, (lanePowers[3] / 1000).ToString() + " mW");
                         }
 
 
-                        // B36TxLsrBiasCurr overwrites intarg, so the laser temperatures must
+                        // B36TxLsrBiasCurr overwrites laneValues, so the laser temperatures must
                         // already be displayed. The values are divided by 1000 and labelled mA,
                         // the same scale as the A-block bias readings.
-                        if (msaManager.B36TxLsrBiasCurr(ref intarg))
+                        if (msaManager.B36TxLsrBiasCurr(ref laneValues))
                         {
-                            ValMeasurement(tbox_txlbc0, ((float)intarg[0] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc1, ((float)intarg[1] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc2, ((float)intarg[2] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc3, ((float)intarg[3] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc0, ((float)laneValues[0] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc1, ((float)laneValues[1] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc2, ((float)laneValues[2] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc3, ((float)laneValues[3] / 1000).ToString() + " mA");
                         }
 
 
-                        // B37RxLsrBiasCurr refills intarg with four more currents for the rx laser
+                        // B37RxLsrBiasCurr refills laneValues with four more currents for the rx laser
                         // boxes, scaled and labelled like the transmitter bias currents.
-                        if (msaManager.B37RxLsrBiasCurr(ref intarg))
+                        if (msaManager.B37RxLsrBiasCurr(ref laneValues))
                         {
-                            ValMeasurement(tbox_rxlbc0, ((float)intarg[0] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc1, ((float)intarg[1] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc2, ((float)intarg[2] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc3, ((float)intarg[3] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc0, ((float)laneValues[0] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc1, ((float)laneValues[1] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc2, ((float)laneValues[2] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc3, ((float)laneValues[3] / 1000).ToString() + " mA");
                         }
 
 
-                        // B38RxLsrTemp is the last read into intarg in this branch, and its
+                        // B38RxLsrTemp is the last read into laneValues in this branch, and its
                         // temperatures are shown unscaled.
-                        if (msaManager.B38RxLsrTemp(ref intarg))
+                        if (msaManager.B38RxLsrTemp(ref laneValues))
                         {
-                            ValMeasurement(tbox_rxlt0, intarg[0].ToString() + " C");
-                            ValMeasurement(tbox_rxlt1, intarg[1].ToString() + " C");
-                            ValMeasurement(tbox_rxlt2, intarg[2].ToString() + " C");
-                            ValMeasurement(tbox_rxlt3, intarg[3].ToString() + " C");
+                            ValMeasurement(tbox_rxlt0, laneValues[0].ToString() + " C");
+                            ValMeasurement(tbox_rxlt1, laneValues[1].ToString() + " C");
+                            ValMeasurement(tbox_rxlt2, laneValues[2].ToString() + " C");
+                            ValMeasurement(tbox_rxlt3, laneValues[3].ToString() + " C");
 
                         }
 
-                        // B390RxLsrOutPwr is the last read into doublearg and, like B33, is shown
+                        // B390RxLsrOutPwr is the last read into lanePowers and, like B33, is shown
                         // directly in dBm.
-                        if (msaManager.B390RxLsrOutPwr(ref doublearg))
+                        if (msaManager.B390RxLsrOutPwr(ref lanePowers))
                         {
-                            ValMeasurement(tbox_rxlout0, doublearg[0].ToString() + " dBm");
-                            ValMeasurement(tbox_rxlout1, doublearg[1].ToString() + " dBm");
-                            ValMeasurement(tbox_rxlout2, doublearg[2].ToString() + " dBm");
-                            ValMeasurement(tbox_rxlout3, doublearg[3].ToString() + " dBm");
+                            ValMeasurement(tbox_rxlout0, lanePowers[0].ToString() + " dBm");
+                            ValMeasurement(tbox_rxlout1, lanePowers[1].ToString() + " dBm");
+                            ValMeasurement(tbox_rxlout2, lanePowers[2].ToString() + " dBm");
+                            ValMeasurement(tbox_rxlout3, lanePowers[3].ToString() + " dBm");
                         }
 
                         // B02FMeasuredModTemp fills the same A2DModTemp field as the A-block
@@ -1107,17 +1107,17 @@ namespace CFP
                             }
 
 
-                            // ReadModuleHW_GeneralStatusB01D fills modACO, from which five single
+                            // ReadModuleHW_GeneralStatusB01D fills modGeneralStatus, from which five single
                             // bits are taken: 13, 10, 7, 5 and 1 drive HWinterlock, lossOfRefClk,
                             // txlosf, rxlos and hipwron. Here the interlock comes from a bit,
                             // whereas the A-block path reads it as a separate flag.
-                            if(msaManager.ReadModuleHW_GeneralStatusB01D(ref modACO))
+                            if(msaManager.ReadModuleHW_GeneralStatusB01D(ref modGeneralStatus))
                             {
-                                FlagAsserted(ref elps_HWinterlock, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT13));
-                                FlagAsserted(ref elps_lossOfRefClk, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT10));
-                                FlagAsserted(ref elps_txlosf, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT7));
-                                FlagAsserted(ref elps_rxlos, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT5));
-                                FlagAsserted(ref elps_hipwron, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT1));
+                                FlagAsserted(ref elps_HWinterlock, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT13));
+                                FlagAsserted(ref elps_lossOfRefClk, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT10));
+                                FlagAsserted(ref elps_txlosf, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT7));
+                                FlagAsserted(ref elps_rxlos, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT5));
+                                FlagAsserted(ref elps_hipwron, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT1));
                             }
 
                             // ReadModuleFaultStatusB01E shares Mod_FaultStatus and bit positions
@@ -1259,104 +1259,104 @@ namespace CFP
                         }
 
                         // Eight dBm values from B33 go to tbox_txpwr0 to tbox_txpwr7. The reads
-                        // that follow keep the ACO order, with doublearg and intarg each displayed
+                        // that follow keep the ACO order, with lanePowers and laneValues each displayed
                         // before the next fill.
-                        if (msaManager.B33TxLsrOutPwr(ref doublearg))
+                        if (msaManager.B33TxLsrOutPwr(ref lanePowers))
                         {
-                            ValMeasurement(tbox_txpwr0, doublearg[0].ToString() + " dBm");
-                            ValMeasurement(tbox_txpwr1, doublearg[1].ToString() + " dBm");
-                            ValMeasurement(tbox_txpwr2, doublearg[2].ToString() + " dBm");
-                            ValMeasurement(tbox_txpwr3, doublearg[3].ToString() + " dBm");
-                            ValMeasurement(tbox_txpwr4, doublearg[4].ToString() + " dBm");
-                            ValMeasurement(tbox_txpwr5, doublearg[5].ToString() + " dBm");
-                            ValMeasurement(tbox_txpwr6, doublearg[6].ToString() + " dBm");
-                            ValMeasurement(tbox_txpwr7, doublearg[7].ToString() + " dBm");
+                            ValMeasurement(tbox_txpwr0, lanePowers[0].ToString() + " dBm");
+                            ValMeasurement(tbox_txpwr1, lanePowers[1].ToString() + " dBm");
+                            ValMeasurement(tbox_txpwr2, lanePowers[2].ToString() + " dBm");
+                            ValMeasurement(tbox_txpwr3, lanePowers[3].ToString() + " dBm");
+                            ValMeasurement(tbox_txpwr4, lanePowers[4].ToString() + " dBm");
+                            ValMeasurement(tbox_txpwr5, lanePowers[5].ToString() + " dBm");
+                            ValMeasurement(tbox_txpwr6, lanePowers[6].ToString() + " dBm");
+                            ValMeasurement(tbox_txpwr7, lanePowers[7].ToString() + " dBm");
                         }
 
-                        // Eight laser temperatures come from intarg unscaled. As in ACO mode,
-                        // intarg is refilled three more times below, by B36, B37 and B38.
-                        if (msaManager.B34TxLaserTemp(ref intarg))
+                        // Eight laser temperatures come from laneValues unscaled. As in ACO mode,
+                        // laneValues is refilled three more times below, by B36, B37 and B38.
+                        if (msaManager.B34TxLaserTemp(ref laneValues))
                         {
-                            ValMeasurement(tbox_lt0, intarg[0].ToString() + " C");
-                            ValMeasurement(tbox_lt1, intarg[1].ToString() + " C");
-                            ValMeasurement(tbox_lt2, intarg[2].ToString() + " C");
-                            ValMeasurement(tbox_lt3, intarg[3].ToString() + " C");
-                            ValMeasurement(tbox_lt4, intarg[4].ToString() + " C");
-                            ValMeasurement(tbox_lt5, intarg[5].ToString() + " C");
-                            ValMeasurement(tbox_lt6, intarg[6].ToString() + " C");
-                            ValMeasurement(tbox_lt7, intarg[7].ToString() + " C");
+                            ValMeasurement(tbox_lt0, laneValues[0].ToString() + " C");
+                            ValMeasurement(tbox_lt1, laneValues[1].ToString() + " C");
+                            ValMeasurement(tbox_lt2, laneValues[2].ToString() + " C");
+                            ValMeasurement(tbox_lt3, laneValues[3].ToString() + " C");
+                            ValMeasurement(tbox_lt4, laneValues[4].ToString() + " C");
+                            ValMeasurement(tbox_lt5, laneValues[5].ToString() + " C");
+                            ValMeasurement(tbox_lt6, laneValues[6].ToString() + " C");
+                            ValMeasurement(tbox_lt7, laneValues[7].ToString() + " C");
                         }
 
                         // Input power for eight lanes uses the thousandths scale with mW.
-                        if (msaManager.B35RxInputPower(ref doublearg))
+                        if (msaManager.B35RxInputPower(ref lanePowers))
                         {
-                            ValMeasurement(tbox_rxpwr0, (doublearg[0]/1000).ToString() + " mW");
-                            ValMeasurement(tbox_rxpwr1, (doublearg[1]/1000).ToString() + " mW");
-                            ValMeasurement(tbox_rxpwr2, (doublearg[2]/1000).ToString() + " mW");
-                            ValMeasurement(tbox_rxpwr3, (doublearg[3]/1000).ToString() + " mW");
-                            ValMeasurement(tbox_rxpwr4, (doublearg[4]/1000).ToString() + " mW");
-                            ValMeasurement(tbox_rxpwr5, (doublearg[5]/1000).ToString() + " mW");
-                            ValMeasurement(tbox_rxpwr6, (doublearg[6]/1000).ToString() + " mW");
-                            ValMeasurement(tbox_rxpwr7, (doublearg[7]/1000).ToString() + " mW");
+                            ValMeasurement(tbox_rxpwr0, (lanePowers[0]/1000).ToString() + " mW");
+                            ValMeasurement(tbox_rxpwr1, (lanePowers[1]/1000).ToString() + " mW");
+                            ValMeasurement(tbox_rxpwr2, (lanePowers[2]/1000).ToString() + " mW");
+                            ValMeasurement(tbox_rxpwr3, (lanePowers[3]/1000).ToString() + " mW");
+                            ValMeasurement(tbox_rxpwr4, (lanePowers[4]/1000).ToString() + " mW");
+                            ValMeasurement(tbox_rxpwr5, (lanePowers[5]/1000).ToString() + " mW");
+                            ValMeasurement(tbox_rxpwr6, (lanePowers[6]/1000).ToString() + " mW");
+                            ValMeasurement(tbox_rxpwr7, (lanePowers[7]/1000).ToString() + " mW");
                         }
 
 
                         // Transmitter laser bias currents for eight lanes are divided by 1000 and
                         // shown in mA.
-                        if (msaManager.B36TxLsrBiasCurr(ref intarg))
+                        if (msaManager.B36TxLsrBiasCurr(ref laneValues))
                         {
-                            ValMeasurement(tbox_txlbc0, ((float)intarg[0] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc1, ((float)intarg[1] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc2, ((float)intarg[2] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc3, ((float)intarg[3] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc4, ((float)intarg[4] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc5, ((float)intarg[5] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc6, ((float)intarg[6] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_txlbc7, ((float)intarg[7] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc0, ((float)laneValues[0] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc1, ((float)laneValues[1] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc2, ((float)laneValues[2] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc3, ((float)laneValues[3] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc4, ((float)laneValues[4] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc5, ((float)laneValues[5] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc6, ((float)laneValues[6] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_txlbc7, ((float)laneValues[7] / 1000).ToString() + " mA");
                         }
 
 
                         // Receiver bias currents for eight lanes use the same divide-by-1000 mA
                         // display as the transmitter ones.
-                        if (msaManager.B37RxLsrBiasCurr(ref intarg))
+                        if (msaManager.B37RxLsrBiasCurr(ref laneValues))
                         {
-                            ValMeasurement(tbox_rxlbc0, ((float)intarg[0] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc1, ((float)intarg[1] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc2, ((float)intarg[2] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc3, ((float)intarg[3] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc4, ((float)intarg[4] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc5, ((float)intarg[5] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc6, ((float)intarg[6] / 1000).ToString() + " mA");
-                            ValMeasurement(tbox_rxlbc7, ((float)intarg[7] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc0, ((float)laneValues[0] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc1, ((float)laneValues[1] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc2, ((float)laneValues[2] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc3, ((float)laneValues[3] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc4, ((float)laneValues[4] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc5, ((float)laneValues[5] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc6, ((float)laneValues[6] / 1000).ToString() + " mA");
+                            ValMeasurement(tbox_rxlbc7, ((float)laneValues[7] / 1000).ToString() + " mA");
                         }
 
 
-                        // These eight rx laser temperatures are the last use of intarg in the
+                        // These eight rx laser temperatures are the last use of laneValues in the
                         // pass.
-                        if (msaManager.B38RxLsrTemp(ref intarg))
+                        if (msaManager.B38RxLsrTemp(ref laneValues))
                         {
-                            ValMeasurement(tbox_rxlt0, intarg[0].ToString() + " C");
-                            ValMeasurement(tbox_rxlt1, intarg[1].ToString() + " C");
-                            ValMeasurement(tbox_rxlt2, intarg[2].ToString() + " C");
-                            ValMeasurement(tbox_rxlt3, intarg[3].ToString() + " C");
-                            ValMeasurement(tbox_rxlt4, intarg[4].ToString() + " C");
-                            ValMeasurement(tbox_rxlt5, intarg[5].ToString() + " C");
-                            ValMeasurement(tbox_rxlt6, intarg[6].ToString() + " C");
-                            ValMeasurement(tbox_rxlt7, intarg[7].ToString() + " C");
+                            ValMeasurement(tbox_rxlt0, laneValues[0].ToString() + " C");
+                            ValMeasurement(tbox_rxlt1, laneValues[1].ToString() + " C");
+                            ValMeasurement(tbox_rxlt2, laneValues[2].ToString() + " C");
+                            ValMeasurement(tbox_rxlt3, laneValues[3].ToString() + " C");
+                            ValMeasurement(tbox_rxlt4, laneValues[4].ToString() + " C");
+                            ValMeasurement(tbox_rxlt5, laneValues[5].ToString() + " C");
+                            ValMeasurement(tbox_rxlt6, laneValues[6].ToString() + " C");
+                            ValMeasurement(tbox_rxlt7, laneValues[7].ToString() + " C");
 
                         }
 
-                        // The last doublearg fill is shown directly in dBm for eight lanes.
-                        if (msaManager.B390RxLsrOutPwr(ref doublearg))
+                        // The last lanePowers fill is shown directly in dBm for eight lanes.
+                        if (msaManager.B390RxLsrOutPwr(ref lanePowers))
                         {
-                            ValMeasurement(tbox_rxlout0, doublearg[0].ToString() + " dBm");
-                            ValMeasurement(tbox_rxlout1, doublearg[1].ToString() + " dBm");
-                            ValMeasurement(tbox_rxlout2, doublearg[2].ToString() + " dBm");
-                            ValMeasurement(tbox_rxlout3, doublearg[3].ToString() + " dBm");
-                            ValMeasurement(tbox_rxlout4, doublearg[4].ToString() + " dBm");
-                            ValMeasurement(tbox_rxlout5, doublearg[5].ToString() + " dBm");
-                            ValMeasurement(tbox_rxlout6, doublearg[6].ToString() + " dBm");
-                            ValMeasurement(tbox_rxlout7, doublearg[7].ToString() + " dBm");
+                            ValMeasurement(tbox_rxlout0, lanePowers[0].ToString() + " dBm");
+                            ValMeasurement(tbox_rxlout1, lanePowers[1].ToString() + " dBm");
+                            ValMeasurement(tbox_rxlout2, lanePowers[2].ToString() + " dBm");
+                            ValMeasurement(tbox_rxlout3, lanePowers[3].ToString() + " dBm");
+                            ValMeasurement(tbox_rxlout4, lanePowers[4].ToString() + " dBm");
+                            ValMeasurement(tbox_rxlout5, lanePowers[5].ToString() + " dBm");
+                            ValMeasurement(tbox_rxlout6, lanePowers[6].ToString() + " dBm");
+                            ValMeasurement(tbox_rxlout7, lanePowers[7].ToString() + " dBm");
                         }
 
                         // The three module-wide readings match ACO mode and use the same
@@ -1762,14 +1762,14 @@ namespace CFP
 
 
                             // These are the same five general-status bits as in ACO mode, read
-                            // into modACO.
-                            if (msaManager.ReadModuleHW_GeneralStatusB01D(ref modACO))
+                            // into modGeneralStatus.
+                            if (msaManager.ReadModuleHW_GeneralStatusB01D(ref modGeneralStatus))
                             {
-                                FlagAsserted(ref elps_HWinterlock, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT13));
-                                FlagAsserted(ref elps_lossOfRefClk, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT10));
-                                FlagAsserted(ref elps_txlosf, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT7));
-                                FlagAsserted(ref elps_rxlos, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT5));
-                                FlagAsserted(ref elps_hipwron, msaManager.IsBitSet16(modACO, MSA.Ennumerations.BITS.BIT1));
+                                FlagAsserted(ref elps_HWinterlock, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT13));
+                                FlagAsserted(ref elps_lossOfRefClk, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT10));
+                                FlagAsserted(ref elps_txlosf, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT7));
+                                FlagAsserted(ref elps_rxlos, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT5));
+                                FlagAsserted(ref elps_hipwron, msaManager.IsBitSet16(modGeneralStatus, MSA.Ennumerations.BITS.BIT1));
                             }
 
                             // Module fault bits 1, 5 and 6 are read last in the latch block, as in
@@ -1811,15 +1811,15 @@ namespace CFP
                 FlagAsserted(ref elps_GLB_ALRMACO, !msaManager.IsBitSet(GLB_ALRM, MSA.Ennumerations.BITS.BIT5));
 
 
-                // Current_Monitor fills Current1 with a raw reading and reports success. If it
+                // Current_Monitor fills A2DCurrent with a raw reading and reports success. If it
                 // fails, txt_Current keeps its last value.
-                if(msaManager.cn.Current_Monitor(ref Current1))
+                if(msaManager.cn.Current_Monitor(ref A2DCurrent))
                 {
                     // The raw value is scaled linearly so that 255 equals MaxCurrent. With a
                     // MaxCurrent of 3, a reading of 85 gives 85 * 3 / 255 = 1.0 A. The float
                     // literal 255f makes the division floating point, so small readings are not
                     // truncated to zero.
-                    Current = Current1 * MaxCurrent / 255f;
+                    Current = A2DCurrent * MaxCurrent / 255f;
                     // N2 formats with exactly two decimals and culture group separators, so 1.0
                     // shows as 1.00 A and 2.5098 as 2.51 A.
                     ValMeasurement(txt_Current, Current.ToString("N2") + " A");

@@ -437,11 +437,11 @@ namespace CFP
                 }
                 if (!msaManager.cn.WriteMDIO(byte.Parse(txt_MDIO_DA.Text, System.Globalization.NumberStyles.HexNumber), ushort.Parse(txt_MDIO_RegA.Text, System.Globalization.NumberStyles.HexNumber), ushort.Parse(txt_MDIO_Data.Text, System.Globalization.NumberStyles.HexNumber)))
                 {
-                    tempchi = 0;
+                    mdioWriteResult = 0;
                 }
                 else
                 {
-                    tempchi = 1;
+                    mdioWriteResult = 1;
                 }
                 button12_Click(sender, e);
             }

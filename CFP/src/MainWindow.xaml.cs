@@ -18,7 +18,7 @@ namespace CFP
         uint deviceCount = 0; //device counter
         bool isDetectHWdone = false; 
         bool[] enableMonitor = new bool[100]; //enable monitoring (32 max expected)
-        bool initialized2 = false;
+        bool windowInitialized = false;
 
 
         public bool threadIsSleep = false;      //incase roaming need to sleep thread
@@ -36,7 +36,7 @@ namespace CFP
         private bool initialized = false;
 
         #region Control Tab declaretion
-        private int modACO; // value is 0 or 2 to refelect ACO of 0W or 2W
+        private int modGeneralStatus; // module general status word (B01D, latched B023)
 
         int mb = 0; // Measument Bank (MB)
         #endregion
@@ -49,10 +49,10 @@ namespace CFP
         int[] A2DBiasValue = new int[10]; // 1 byte
         int[] BiasValue = new int[10]; // mA
 
-        double[] doublearg = { 0.48828125, 8 / 65535.0,
+        double[] lanePowers = { 0.48828125, 8 / 65535.0,
                100 / 65535.0, 100 / 65535.0, 100 / 65535.0, 1 / 256.0, 0.1,
                0.000001, 0.1 };
-        int[] intarg = { 2, 0, 0, 0, 0, 8, 6, 256, 2 };
+        int[] laneValues = { 2, 0, 0, 0, 0, 8, 6, 256, 2 };
 
         // Power Values
         ushort[] A2DOutputPowerValue = new ushort[10];
@@ -66,13 +66,13 @@ namespace CFP
         //************ Variables for Interrupts Tab ************
         ushort ModAlarmWarning;
         byte GLB_ALRM;
-        ushort Current1;
+        ushort A2DCurrent;
         float MaxCurrent;
         bool Mod_HWInterlock;
         ushort Mod_FaultStatus;
         ushort PRG_ALRM;
         ushort ModuleStates;
-        int tempchi;
+        int mdioWriteResult;
         byte temp_VND_IO_port;
         bool VND_IO_Refresh = true;
 

@@ -277,14 +277,14 @@ namespace CFP.MSA
             TX_PRBS("A014", value);
         }
 
-        public void RX_PRBS_B014(string hexReg, int value)
+        public void RX_PRBS(string hexReg, int value)
         {
             WriteField(ToRegister(hexReg), RX_PRBS_SELECT, value);
         }
 
         public void RX_PRBS_A014(int value)
         {
-            RX_PRBS_B014("A014", value);
+            RX_PRBS("A014", value);
         }
         #endregion
 
