@@ -236,57 +236,57 @@ namespace CFP
             }
             for (int i = 512; i < 640; i++)
             {
-                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Vendor NVR 1  " + (i + 0x200 + 0x8000).ToString() + "(" + (i + 0x200 + 0x8000).ToString("X4") + "h)";
+                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Vendor NVR 1  " + (i + 512 + 0x8000).ToString() + "(" + (i + 512 + 0x8000).ToString("X4") + "h)";
             }
             for (int i = 640; i < 768; i++)
             {
-                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Vendor NVR 2  " + (i + 0x200 + 0x8000).ToString() + "(" + (i + 0x200 + 0x8000).ToString("X4") + "h)";
+                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Vendor NVR 2  " + (i + 512 + 0x8000).ToString() + "(" + (i + 512 + 0x8000).ToString("X4") + "h)";
             }
             for (int i = 768; i < 896; i++)
             {
-                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "User NVR 1 " + (i + 0x300 + 0x200 + 0x8000).ToString() + "(" + (i + 0x300 + 0x200 + 0x8000).ToString("X4") + "h)";
+                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "User NVR 1 " + (i + 768 + 512 + 0x8000).ToString() + "(" + (i + 768 + 512 + 0x8000).ToString("X4") + "h)";
             }
             for (int i = 896; i < 1024; i++)
             {
-                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "User NVR 2  " + (i + 0x300 + 0x200 + 0x8000).ToString() + "(" + (i + 0x300 + 0x200 + 0x8000).ToString("X4") + "h)";
+                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "User NVR 2  " + (i + 768 + 512 + 0x8000).ToString() + "(" + (i + 768 + 512 + 0x8000).ToString("X4") + "h)";
             }
 
 
             //module VR1
             for (int i = 1024; i < 1152; i++)
             {
-                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "CFP Module VR 1 Command/Setup/Controls/FAWS " + (i + 0x2700 + 0x300 + 0x200 + 0x8000).ToString() + "(" + (i + 0x2700 + 0x300 + 0x200 + 0x8000).ToString("X4") + "h)";
+                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "CFP Module VR 1 Command/Setup/Controls/FAWS " + (i + 9984 + 768 + 512 + 0x8000).ToString() + "(" + (i + 9984 + 768 + 512 + 0x8000).ToString("X4") + "h)";
             }
             //Network Lane VR1 (FAWS/Status)
             for (int i = 1152; i < 1536; i++)
             {
-                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Network Lane VR 1 FAWS/Status " + (i + 0x100 + 0x2700 + 0x300 + 0x200 + 0x8000).ToString() + "(" + (i + 0x100 + 0x2700 + 0x300 + 0x200 + 0x8000).ToString("X4") + "h)";
+                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Network Lane VR 1 FAWS/Status " + (i + 256 + 9984 + 768 + 512 + 0x8000).ToString() + "(" + (i + 256 + 9984 + 768 + 512 + 0x8000).ToString("X4") + "h)";
             }
             //Network Lane VR2 (Control/Data)
             for (int i = 1536; i < 2176; i++)
             {
-                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Network Lane VR 2 Control/Data " + (i + 0x100 + 0x2700 + 0x300 + 0x200 + 0x8000).ToString() + "(" + (i + 0x100 + 0x2700 + 0x300 + 0x200 + 0x8000).ToString("X4") + "h)";
+                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Network Lane VR 2 Control/Data " + (i + 256 + 9984 + 768 + 512 + 0x8000).ToString() + "(" + (i + 256 + 9984 + 768 + 512 + 0x8000).ToString("X4") + "h)";
             }
             //Network Lane VR2 (OTN/FEC)
             for (int i = 2176; i < 2304; i++)
             {
-                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Network Lane VR 2 OTN/FEC " + (i + 0x100 + 0x2700 + 0x300 + 0x200 + 0x8000).ToString() + "(" + (i + 0x100 + 0x2700 + 0x300 + 0x200 + 0x8000).ToString("X4") + "h)";
+                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Network Lane VR 2 OTN/FEC " + (i + 256 + 9984 + 768 + 512 + 0x8000).ToString() + "(" + (i + 256 + 9984 + 768 + 512 + 0x8000).ToString("X4") + "h)";
             }
             // Host Lane(FAWS/Control/Status)
             for (int i = 2304; i < 2560; i++)
             {
-                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Host Lane VR 1 FAWS/Control/Status " + (i + 0x100 + 0x2700 + 0x300 + 0x200 + 0x8000).ToString() + "(" + (i + 0x100 + 0x2700 + 0x300 + 0x200 + 0x8000).ToString("X4") + "h)";
+                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Host Lane VR 1 FAWS/Control/Status " + (i + 256 + 9984 + 768 + 512 + 0x8000).ToString() + "(" + (i + 256 + 9984 + 768 + 512 + 0x8000).ToString("X4") + "h)";
             }
             //Host Lane(OTN/FEC)
             for (int i = 2560; i < 2816; i++)
             {
-                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Host Lane VR 1 OTN/FEC " + (i + 0x100 + 0x2700 + 0x300 + 0x200 + 0x8000).ToString() + "(" + (i + 0x100 + 0x2700 + 0x300 + 0x200 + 0x8000).ToString("X4") + "h)";
+                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Host Lane VR 1 OTN/FEC " + (i + 256 + 9984 + 768 + 512 + 0x8000).ToString() + "(" + (i + 256 + 9984 + 768 + 512 + 0x8000).ToString("X4") + "h)";
             }
 
             //Network Lane VR2(Modulation Format Dependant) 
             for (int i = 2816; i < 3584; i++)
             {
-                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Network Lane VR 2 Modulation Format Dependant" + (i + 0x80 + 0x100 + 0x2700 + 0x300 + 0x200 + 0x8000).ToString() + "(" + (i + 0x80 + 0x100 + 0x2700 + 0x300 + 0x200 + 0x8000).ToString("X4") + "h)";
+                dgv_MemoryContent_ACO.DataGridView[0, i].Value = "Network Lane VR 2 Modulation Format Dependant" + (i + 128 + 256 + 9984 + 768 + 512 + 0x8000).ToString() + "(" + (i + 128 + 256 + 9984 + 768 + 512 + 0x8000).ToString("X4") + "h)";
             }
 
 

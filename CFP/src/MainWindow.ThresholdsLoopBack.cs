@@ -532,11 +532,11 @@ namespace CFP
                 this.Cursor = Cursors.Wait;
                 for (int x = 0; x < 640; x++)
                 {
-                    dgv_MemoryContent_LB.DataGridView[1, x].Value = LBConnection.EEPROM_Read1(x < 384 ? x + 0x8000 : 0x8000 + 1664 + x).ToString("X2");
+                    dgv_MemoryContent_LB.DataGridView[1, x].Value = LBConnection.EEPROM_Read1(x < 384 ? x + 0x8000 : 0x8000 + 0x680 + x).ToString("X2");
                 }
                 for (int x = 640; x < 1152; x++)
                 {
-                    dgv_MemoryContent_LB.DataGridView[1, x].Value = LBConnection.EEPROM_Read1(0x8000 + 1664 + 5888 + (x < 768 ? 0 : x < 1024 ? 384 : 384 + 256) + x).ToString("X4");
+                    dgv_MemoryContent_LB.DataGridView[1, x].Value = LBConnection.EEPROM_Read1(0x8000 + 0x680 + 0x1700 + (x < 768 ? 0 : x < 1024 ? 0x180 : 0x180 + 0x100) + x).ToString("X4");
                 }
                 this.Cursor = Cursors.Arrow;
             }
@@ -562,22 +562,22 @@ namespace CFP
 
             for (int x = 384; x < 640; x++)
             {
-                LBConnection.EEPROM_Write1(0x8000 + 1664 + x, byte.Parse(dgv_MemoryContent_LB.DataGridView[1, x].Value.ToString(), NumberStyles.HexNumber));
+                LBConnection.EEPROM_Write1(0x8000 + 0x680 + x, byte.Parse(dgv_MemoryContent_LB.DataGridView[1, x].Value.ToString(), NumberStyles.HexNumber));
             }
 
             for (int x = 640; x < 768; x++)
             {
-                LBConnection.EEPROM_Write1(0x8000 + 1664 + 5888 + x, UInt16.Parse(dgv_MemoryContent_LB.DataGridView[1, x].Value.ToString(), NumberStyles.HexNumber));
+                LBConnection.EEPROM_Write1(0x8000 + 0x680 + 0x1700 + x, UInt16.Parse(dgv_MemoryContent_LB.DataGridView[1, x].Value.ToString(), NumberStyles.HexNumber));
             }
 
             for (int x = 768; x < 1024; x++)
             {
-                LBConnection.EEPROM_Write1(0x8000 + 1664 + 5888 + 384 + x, UInt16.Parse(dgv_MemoryContent_LB.DataGridView[1, x].Value.ToString(), NumberStyles.HexNumber));
+                LBConnection.EEPROM_Write1(0x8000 + 0x680 + 0x1700 + 0x180 + x, UInt16.Parse(dgv_MemoryContent_LB.DataGridView[1, x].Value.ToString(), NumberStyles.HexNumber));
             }
 
             for (int x = 1024; x < 1152; x++)
             {
-                LBConnection.EEPROM_Write1(0x8000 + 1664 + 5888 + 384 + 256 + x, UInt16.Parse(dgv_MemoryContent_LB.DataGridView[1, x].Value.ToString(), NumberStyles.HexNumber));
+                LBConnection.EEPROM_Write1(0x8000 + 0x680 + 0x1700 + 0x180 + 0x100 + x, UInt16.Parse(dgv_MemoryContent_LB.DataGridView[1, x].Value.ToString(), NumberStyles.HexNumber));
             }
             this.Cursor = Cursors.Arrow;
 
