@@ -391,15 +391,12 @@ namespace CFP
 
             string[] linetxt;
 
-            int counter = 0;
-
             try
             {
                 for (int i = 0; i < 3584; i++)
                 {
                     linetxt = sr.ReadLine().Split(',');
-                    dgv_MemoryContent_ACO.DataGridView[1, counter].Value = linetxt[1].Remove(0, 2);
-                    counter++;
+                    dgv_MemoryContent_ACO.DataGridView[1, i].Value = linetxt[1].Remove(0, 2);
                 }
             }
             finally

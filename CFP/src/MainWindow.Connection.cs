@@ -501,8 +501,7 @@ namespace CFP
             {
                 this.PauseMonitor();
                 byte portE = 0;
-                CheckBox cb = new CheckBox();
-                cb = (CheckBox)sender;
+                CheckBox cb = (CheckBox)sender;
                 if (!msaManager.cn.cfp2Wrapper.GetPort(4, ref portE))
                 {
                     MessageBox.Show("could not read port E.");

@@ -307,15 +307,13 @@ namespace CFP
                 sr.ReadLine();
                 sr.ReadLine();
 
-                int row = 0;
                 try
                 {
                     for (int i = 0; i < 1152; i++)
                     {
                         spl = sr.ReadLine().Split(',');
 
-                        dgv_MemoryContent.DataGridView[1, row].Value = spl[1].Remove(0, 2);
-                        row++;
+                        dgv_MemoryContent.DataGridView[1, i].Value = spl[1].Remove(0, 2);
                     }
                 }
                 finally

@@ -24,7 +24,7 @@ namespace CFP
 
         private void button22_Click(object sender, RoutedEventArgs e)
         {
-            /* Load Channel LOS high / low threshold value into ML4012 MSA Device */
+            /* Load SOA bias current high / low threshold values into ML4012 MSA Device */
             PauseMonitor();
             try
             {
@@ -106,7 +106,7 @@ namespace CFP
 
         private void button23_Click(object sender, RoutedEventArgs e)
         {
-            /* Load Channel LOW high / low threshold value into ML4012 MSA Device */
+            /* Load laser bias current high / low threshold values into ML4012 MSA Device */
             PauseMonitor();
             try
             {
@@ -186,7 +186,7 @@ namespace CFP
 
         private void button24_Click(object sender, RoutedEventArgs e)
         {
-            /* Load Channel power high threshold value into ML4012 MSA Device */
+            /* Load laser output power high / low threshold values into ML4012 MSA Device */
             PauseMonitor();
             try
             {
@@ -264,7 +264,7 @@ namespace CFP
 
         private void button25_Click(object sender, RoutedEventArgs e)
         {
-            /*Load Channel power high low threshold value into ML4012 MSA Device */
+            /* Load laser temperature high / low threshold values into ML4012 MSA Device */
 
             PauseMonitor();
             try
@@ -626,14 +626,12 @@ namespace CFP
                 sr.ReadLine();
                 sr.ReadLine();
                 string[] lineoftext;
-                int x = 0;
                 try
                 {
                     for (int i = 0; i < 1152; i++)
                     {
                         lineoftext = sr.ReadLine().Split(',');
-                        dgv_MemoryContent_LB.DataGridView[1, x].Value = lineoftext[1].Remove(0, 2);
-                        x++;
+                        dgv_MemoryContent_LB.DataGridView[1, i].Value = lineoftext[1].Remove(0, 2);
                     }
                 }
                 finally

@@ -40,7 +40,7 @@ namespace CFP
                     }
                 }
             }
-            catch (ArgumentException ex)
+            catch (ArgumentException)
             {
             }
         }
